@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class HandleServices: MonoBehaviour {
+	private int mostrado=0;
+	private int NoMostrado=0;
+	private static AdMobAdministrator adMobAdmin = new AdMobAdministrator();
+
+	// Use this for initialization
+	void Start () {
+		// Persists across scenes and creates a banner without checking "ppxs_no_ads". Visibility
+		// follows "ppBanner" alone.
+		DontDestroyOnLoad(transform.gameObject);
+		adMobAdmin.crearBanner();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("ppBanner") == 1) {
+			// Show and Hide are called only when the setting flips.
+			if (mostrado!=1)
+			adMobAdmin.muestraBanner();
+			mostrado=1;
+			NoMostrado=0;
+		} else {
+			if (NoMostrado!=1)
+			adMobAdmin.ocultaBanner();
+			mostrado=0;
+			NoMostrado=1;
+		}
+	}
+}
