@@ -188,11 +188,19 @@ namespace UnityEngine
 			Reanudar(true);
 			foreach (var d in porDestruir.ToArray())
 				if (d.tiempo <= Time.time) { porDestruir.Remove(d); Eliminar(d.obj); }
-			if (escenaPendiente != null) { string e = escenaPendiente; escenaPendiente = null; Cargar(e); }
+			CargarPendiente();
 			PlayerPrefs.Guardar();
 		}
 
 		internal static void PedirEscena(string nombre) { escenaPendiente = nombre; }
+
+		/// <summary>Does the load that Application.LoadLevel asked for (at the end of a frame).</summary>
+		public static void CargarPendiente()
+		{
+			if (escenaPendiente != null) { string e = escenaPendiente; escenaPendiente = null; Cargar(e); }
+		}
+
+		public static IList<Component> Componentes(GameObject g) { return g.componentes.Where(c => !c.destruido).ToList(); }
 
 		/// <summary>Loads a scene now: every object not kept by DontDestroyOnLoad goes, the scene's
 		/// builder runs, then its scripts wake.</summary>
@@ -203,6 +211,7 @@ namespace UnityEngine
 			foreach (var g in objetos.ToArray())
 				if (g.transform.parent == null && !g.conservar) Eliminar(g);
 			escenaActual = nombre;
+			GUI.Limpiar();
 			cargando = true;
 			try { escenas[i].crear(); }
 			finally { cargando = false; }

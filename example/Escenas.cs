@@ -1,0 +1,131 @@
+// The scenes, as the host builds them: the objects the scripts look up by name or are wired to,
+// with the components the scene carries and the inspector values the jobs need. Every other
+// public reference left unset gets a blank placeholder named after its field (arrays get twelve),
+// the way the scene file's references would. Art is blank.
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Escenas
+{
+	/// <summary>The build order: index 0 is the first scene.</summary>
+	public static readonly string[] Nombres = {
+		"intro", "menu_principal", "seleccion_coches", "store", "nivel_1_desierto", "nivel_2_nevado",
+		"nivel_3_playa", "nivel_4_ciudad", "nivel_5_extra1", "nivel_6_extra2", "nivel_7_extra3" };
+
+	public static void Registrar()
+	{
+		foreach (var n in Nombres)
+		{
+			Action crear;
+			switch (n)
+			{
+				case "intro": crear = Intro; break;
+				case "menu_principal": crear = MenuPrincipal; break;
+				default: crear = () => { }; break;
+			}
+			Engine.RegistrarEscena(n, crear);
+		}
+	}
+
+	static GameObject Obj(string nombre, GameObject padre = null)
+	{
+		var g = new GameObject(nombre);
+		if (padre != null) g.transform.SetParent(padre.transform, false);
+		return g;
+	}
+
+	/// <summary>Adds the script and fills its unset public references with placeholders.</summary>
+	static T Con<T>(GameObject g, Action<T> aMano = null) where T : Component
+	{
+		var c = g.AddComponent<T>();
+		aMano?.Invoke(c);
+		Rellenar(c);
+		return c;
+	}
+
+	static void Rellenar(Component c)
+	{
+		foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+		{
+			if (f.GetValue(c) != null || f.IsDefined(typeof(NonSerializedAttribute)) || f.IsDefined(typeof(HideInInspector))) continue;
+			Type t = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
+			if (!Relleno(t)) continue;
+			if (!f.FieldType.IsArray) { f.SetValue(c, Nuevo(t, f.Name, c.gameObject)); continue; }
+			var a = Array.CreateInstance(t, 12);
+			for (int i = 0; i < 12; i++) a.SetValue(Nuevo(t, f.Name + "_" + i, c.gameObject), i);
+			f.SetValue(c, a);
+		}
+	}
+
+	static bool Relleno(Type t)
+	{
+		return t == typeof(GameObject) || t == typeof(Texture) || t == typeof(Sprite) || t == typeof(Material) || t == typeof(GUISkin)
+			|| t == typeof(AudioClip) || (typeof(Component).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t));
+	}
+
+	static object Nuevo(Type t, string nombre, GameObject padre)
+	{
+		if (t == typeof(Material)) return new Material(nombre);
+		if (t == typeof(GameObject)) return Obj(nombre, padre);
+		if (!typeof(Component).IsAssignableFrom(t)) { var o = (UnityEngine.Object)Activator.CreateInstance(t); o.name = nombre; return o; }
+		var g = Obj(nombre, padre);
+		if (t == typeof(Transform)) return g.transform;
+		if (t == typeof(Renderer)) t = typeof(MeshRenderer);
+		if (t == typeof(Button)) g.AddComponent<Image>();
+		var c = g.AddComponent(t);
+		if (c is Renderer r) r.sharedMaterials = new[] { new Material(nombre) };
+		return c;
+	}
+
+	static Camera Camara(string nombre = "Main Camera")
+	{
+		return Obj(nombre).AddComponent<Camera>();
+	}
+
+	static AudioSource Sonido(string nombre, GameObject padre = null)
+	{
+		return Obj(nombre, padre).AddComponent<AudioSource>();
+	}
+
+	/// <summary>intro: the title letter and the camera glide, first-run defaults, the banner.</summary>
+	static void Intro()
+	{
+		var cam = Camara();
+		Con<p0_control>(Obj("p0_control"), c => c.cnt_camar = cam);
+		Con<arranque>(Obj("arranque"));
+		Con<HandleAdMod>(Obj("admob"));
+	}
+
+	/// <summary>menu_principal: the main menu, options, the menu music, the showcase.</summary>
+	static void MenuPrincipal()
+	{
+		Camara();
+		var menu = Obj("menu");
+		Con<mp_control_general>(menu);
+		Con<opcionesAdministrador>(menu).pnlCreditos.SetActive(false);
+		Con<youtubeHandler>(menu);
+		Con<click>(menu);
+		Con<showAdmob>(menu);
+
+		var toca = Obj("touch_to_start");
+		var texto = toca.AddComponent<Text>();
+		Con<anim_parpadeo>(toca, c => c.texto = texto);
+		Con<menu_demo>(Obj("menu_demo"));
+		Con<demo_gui>(Obj("demo_gui"));
+
+		var musica = Sonido("musica");
+		musica.Play();
+		Con<ctrl_sonido>(musica.gameObject);
+		var clic = Sonido("Snd_Click");
+		Con<ctrl_sonido_gen>(Obj("sonidos"), c => { c.snd_scene = new[] { clic }; c.Element_size = 1; });
+
+		var servicios = Obj("play_services");
+		Con<JSUseExample>(servicios);
+		Con<gameServiceIntegrado>(servicios);
+
+		Con<menu_mov_cam>(Obj("showcase"));
+	}
+}
