@@ -111,8 +111,9 @@ public class GoogleMobileAdBanner
 public class AndroidAdMobController : SA_Singleton<AndroidAdMobController>
 {
 	public Action<string> OnAdInAppRequest = delegate { };
-	public readonly Dictionary<int, GoogleMobileAdBanner> banners = new Dictionary<int, GoogleMobileAdBanner>();
-	int siguiente = 1;
+	/// <summary>The banners live on the phone's side, for the whole run of the app.</summary>
+	public static readonly Dictionary<int, GoogleMobileAdBanner> banners = new Dictionary<int, GoogleMobileAdBanner>();
+	static int siguiente = 1;
 
 	public void Init(string adUnitId) { Debug.Log("AdMob init " + adUnitId); }
 

@@ -9,6 +9,7 @@ public class anim_parpadeo : MonoBehaviour {
 	private string tx_1;
 	private string tx_2;
 	private int idioma;
+	private bool parpadeando;
 	
 	// Use this for initialization
 	void Start () {
@@ -28,15 +29,18 @@ public class anim_parpadeo : MonoBehaviour {
 	}
 
 	void FixedUpdate () {
-		// A coroutine starts on every physics step, so many overlapping blinks alternate the text.
-		StartCoroutine (Blink ());
+		// A new blink starts once the last one has ended, so the text alternates every 0.5 s.
+		if (!parpadeando)
+			StartCoroutine (Blink ());
 	}
 
 	public IEnumerator Blink (){
+		parpadeando = true;
 		texto.text = tx_1;
 		yield return new WaitForSeconds (0.5f);
 		texto.text = tx_2;
 		yield return new WaitForSeconds (0.5f);
 		texto.text = tx_1;
+		parpadeando = false;
 	}
 }

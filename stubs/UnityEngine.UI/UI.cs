@@ -9,7 +9,9 @@ namespace UnityEngine.UI
 {
 	public class Text : Behaviour
 	{
-		public string text = "";
+		string texto = "";
+		/// <summary>Null is kept as empty, as in uGUI.</summary>
+		public string text { get { return texto; } set { texto = value ?? ""; } }
 		public Color color = Color.white;
 		public int resizeTextMaxSize = 40;
 	}
