@@ -24,6 +24,7 @@ public static partial class Escenas
 			{
 				case "intro": crear = Intro; break;
 				case "menu_principal": crear = MenuPrincipal; break;
+				case "seleccion_coches": crear = SeleccionCoches; break;
 				default: crear = () => { }; break;
 			}
 			Engine.RegistrarEscena(n, crear);
@@ -128,4 +129,49 @@ public static partial class Escenas
 
 		Con<menu_mov_cam>(Obj("showcase"));
 	}
+
+	/// <summary>seleccion_coches: car and colour choice, the camera tour over the eight cars, track
+	/// choice, the upgrade bars and the overview camera's arrow buttons.</summary>
+	static void SeleccionCoches()
+	{
+		var cam = Camara();
+		var sel = Obj("seleccion");
+		Con<menuAdministrator>(sel);
+		Con<gui_nav1>(sel, c => c.camara_j = cam);
+		Con<gui_nav_pistas>(sel);
+		Con<cargar_idioma_2>(sel);
+
+		for (int n = 1; n <= 8; n++)
+		{
+			var coche = Obj("coche_" + n);
+			coche.transform.position = new Vector3(20 * n, 0, 190);
+			string bandera = "coche_" + n;
+			Con<gui_coches>(coche, c => Bandera(c, bandera));
+			Con<gui_barras>(coche, c => Bandera(c, bandera));
+			int numero = n;
+			Con<gui_sv_car>(coche, c => c.coche = numero);
+			var modelo = Obj("modelo_" + n, coche);
+			modelo.AddComponent<MeshRenderer>().sharedMaterials = new[] { coche.GetComponent<gui_coches>().mat_car };
+			Con<girar_exhi>(modelo, c => { c.iz_der = true; c.vel = 0.5f; });
+			Con<Spinning>(Obj("rueda_" + n, modelo), c => c.speedRot = new Vector3(90, 0, 0));
+			Con<anim_btn>(Obj("flecha_ok_" + n, coche), c => { c.velocidad = 0.01f; c.rango = 0.2f; });
+		}
+		Con<z_sel_demo>(Obj("z_sel_demo"), c => c.nvl_3 = true);
+
+		var pan = Camara("camara_pan");
+		foreach (var flecha in new[] { "flecha_arriba", "flecha_abajo", "flecha_izq", "flecha_der" })
+		{
+			var b = Obj(flecha);
+			b.AddComponent<BoxCollider>();
+			b.AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material(flecha) };
+			Con<menu_mov_cam2>(b, c =>
+			{
+				c.camara_j = pan;
+				c.btn_up = flecha == "flecha_arriba"; c.btn_dn = flecha == "flecha_abajo";
+				c.btn_lf = flecha == "flecha_izq"; c.btn_rg = flecha == "flecha_der";
+			});
+		}
+	}
+
+	static void Bandera(Component c, string campo) { c.GetType().GetField(campo).SetValue(c, true); }
 }

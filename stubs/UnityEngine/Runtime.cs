@@ -24,7 +24,7 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static int targetFrameRate = -1;
-		public static void LoadLevel(string name) { Engine.PedirEscena(name); }
+		public static void LoadLevel(string name) { Engine.PedirEscena(name ?? ""); }
 		public static void LoadLevel(int index) { Engine.PedirEscena(Engine.Nombre(index) ?? index.ToString()); }
 		public static string loadedLevelName { get { return Engine.escenaActual; } }
 		public static int loadedLevel { get { return Engine.Indice(Engine.escenaActual); } }
