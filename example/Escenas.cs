@@ -25,6 +25,7 @@ public static partial class Escenas
 				case "intro": crear = Intro; break;
 				case "menu_principal": crear = MenuPrincipal; break;
 				case "seleccion_coches": crear = SeleccionCoches; break;
+				case "store": crear = Tienda; break;
 				default: crear = () => { }; break;
 			}
 			Engine.RegistrarEscena(n, crear);
@@ -174,4 +175,14 @@ public static partial class Escenas
 	}
 
 	static void Bandera(Component c, string campo) { c.GetType().GetField(campo).SetValue(c, true); }
+
+	/// <summary>store: buying with coins, in-app purchases, the banner flag.</summary>
+	static void Tienda()
+	{
+		Camara();
+		var tienda = Obj("store");
+		Con<storeAdministrator>(tienda);
+		Con<InAppBillingAdministrator>(tienda);
+		Con<showAdmob>(tienda);
+	}
 }
