@@ -26,7 +26,7 @@ public static partial class Escenas
 				case "menu_principal": crear = MenuPrincipal; break;
 				case "seleccion_coches": crear = SeleccionCoches; break;
 				case "store": crear = Tienda; break;
-				default: crear = () => { }; break;
+				default: crear = Nivel; break;
 			}
 			Engine.RegistrarEscena(n, crear);
 		}

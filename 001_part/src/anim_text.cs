@@ -8,6 +8,7 @@ public class anim_text : MonoBehaviour {
 		
 	private int tx_1;
 	private int tx_2;
+	private bool parpadeando;
 		
 	// Use this for initialization
 	void Start () {
@@ -19,14 +20,18 @@ public class anim_text : MonoBehaviour {
 		}
 	
 	void FixedUpdate () {
-		StartCoroutine (Blink ());
+		// A new blink starts once the last one has ended, so the sizes alternate every 0.5 s.
+		if (!parpadeando)
+			StartCoroutine (Blink ());
 	}
 	
 	public IEnumerator Blink (){
+		parpadeando = true;
 		texto.resizeTextMaxSize = tx_1;
 		yield return new WaitForSeconds (0.5f);
 		texto.resizeTextMaxSize = tx_2;
 		yield return new WaitForSeconds (0.5f);
 		texto.resizeTextMaxSize = tx_1;
+		parpadeando = false;
 	}
 }

@@ -21,6 +21,8 @@ public partial class verif_logro : MonoBehaviour
 	public bool logro_p1_logrado;
 	public bool logro_p2_logrado;
 	public bool logro_p3_logrado;
+	//ventana emergente del logro
+	public gui_n_menu ventana_logro;
 	
 	/// <summary>
 	/// Runs before any FixedUpdate, so the reached flags start false each time the component loads.
@@ -71,14 +73,17 @@ public partial class verif_logro : MonoBehaviour
 	
 	public void logro_p1_vencido()
 	{
+		ventana_logro.OnClick();
 	}
 	
 	public void logro_p2_vencido()
 	{
+		ventana_logro.OnClick();
 	}
 	
 	public void logro_p3_vencido()
 	{
+		ventana_logro.OnClick();
 	}
 	
 	/// <summary>

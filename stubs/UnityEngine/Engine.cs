@@ -46,6 +46,13 @@ namespace UnityEngine
 
 		internal static void Registrar(GameObject g) { objetos.Add(g); }
 
+		/// <summary>Makes an object a prefab: an asset outside the scene that Instantiate copies.</summary>
+		public static GameObject Prefab(GameObject g)
+		{
+			GameObject.Recorrer(g, x => objetos.Remove(x));
+			return g;
+		}
+
 		internal static void Agregado(Component c)
 		{
 			if (!cargando && c is MonoBehaviour m) Despertar(m);
@@ -120,7 +127,7 @@ namespace UnityEngine
 		{
 			bool sigue;
 			try { sigue = c.rutina.MoveNext(); }
-			catch (Exception ex) { Imprimir(ex.GetType().Name + ": " + ex.Message + " (coroutine)"); sigue = false; }
+			catch (Exception ex) { Imprimir(ex.GetType().Name + ": " + ex.Message + " (" + c.duenio.GetType().Name + " coroutine)"); sigue = false; }
 			if (!sigue) { c.terminada = true; return; }
 			object y = c.rutina.Current;
 			c.espera = y is WaitForSeconds w ? (object)(Time.time + w.segundos) : y;

@@ -147,6 +147,7 @@ namespace UnityEngine
 	public class Coroutine
 	{
 		internal IEnumerator rutina;
+		internal MonoBehaviour duenio;
 		internal object espera;
 		internal bool terminada;
 		internal int cuadro;
@@ -161,7 +162,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
-			var c = new Coroutine { rutina = routine };
+			var c = new Coroutine { rutina = routine, duenio = this };
 			corrutinas.Add(c);
 			Engine.Avanzar(c, null);
 			return c;

@@ -1,6 +1,7 @@
 // Stand-in for Unity's physics, plainly: colliders are axis-aligned boxes; in each fixed step two
 // enabled colliders on active objects, one of them with a Rigidbody, that begin to overlap send
-// OnCollisionEnter (or OnTriggerEnter where one is a trigger) to both objects. Rays hit the boxes.
+// OnCollisionEnter (or OnTriggerEnter where one is a trigger) to both objects; colliders under one
+// Rigidbody never meet each other. Rays hit the boxes.
 // Rigidbody.velocity moves its object; WheelCollider holds what the scripts set and read. Part of
 // the plain Unity engine stand-in.
 using System;
@@ -122,7 +123,8 @@ namespace UnityEngine
 				for (int j = i + 1; j < cs.Count; j++)
 				{
 					var (a, b) = (cs[i], cs[j]);
-					if (a.gameObject == b.gameObject || (a.Cuerpo == null && b.Cuerpo == null)) continue;
+					var (ca, cb) = (a.Cuerpo, b.Cuerpo);
+					if (a.gameObject == b.gameObject || ca == cb) continue;
 					var (ia, xa) = cajas[i]; var (ib, xb) = cajas[j];
 					if (xa.x < ib.x || xb.x < ia.x || xa.y < ib.y || xb.y < ia.y || xa.z < ib.z || xb.z < ia.z) continue;
 					ahora.Add((a, b));
