@@ -36,7 +36,7 @@ public static partial class Escenas
 		var dinero = Prefab("dinero");
 
 		// The player's car starts where gen_traffN's trigger is met: (int)(z - 50) hits -799.
-		var coche = Caja("target", null, new Vector3(0, 0.05f, -751), new Vector3(2, 1.5f, 4.5f));
+		var coche = Caja("target", null, new Vector3(0, 0.05f, -751), new Vector3(2, 1.5f, 4.5f), true);
 		coche.AddComponent<Rigidbody>();
 		Obj("target2", coche).transform.localPosition = new Vector3(0, 1, 0);
 		var modelos = Obj("modelos", coche);
@@ -92,7 +92,7 @@ public static partial class Escenas
 				if (via == k - 1) via++;
 				var auto = Trafico(nombres[n], bloques[k - 1].gameObject, new Vector3(Carriles[via], 0, 40 * n), chispas, polvo, expl);
 				if (n % 2 == 0) Con<car_traffic_ctrl>(auto, c => { c.chispas = chispas; c.polvo = polvo; c.dinero = dinero; c.c_dinero = auto.name == "minibus1"; });
-				else Con<car_traffic_ctrl_st>(auto, c => { c.chispas = chispas; c.polvo = polvo; });
+				else Con<car_traffic_ctrl_st>(auto, c => { c.chispas = chispas; c.polvo = polvo; c.rotado_84 = true; });
 				if (auto.name == "minibus1") Con<AI_dinero>(auto);
 			}
 		}

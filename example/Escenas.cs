@@ -82,9 +82,12 @@ public static partial class Escenas
 		return c;
 	}
 
-	static Camera Camara(string nombre = "Main Camera")
+	/// <summary>A camera; the scene's main one is tagged MainCamera.</summary>
+	static Camera Camara(string nombre = "camara_principal")
 	{
-		return Obj(nombre).AddComponent<Camera>();
+		var g = Obj(nombre);
+		if (nombre == "camara_principal") g.tag = "MainCamera";
+		return g.AddComponent<Camera>();
 	}
 
 	static AudioSource Sonido(string nombre, GameObject padre = null)

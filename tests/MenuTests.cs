@@ -14,7 +14,7 @@ public class MenuTests
 		j.Run("frames 60");
 		Assert.Equal("intro", Application.loadedLevelName);
 		Assert.Equal(new Vector3(-2.41f, -0.58f, 0.13f), O("cnt_letra").transform.position);
-		Assert.Equal(new Vector3(-0.87f, 3.09f, -3.04f), O("Main Camera").transform.position);
+		Assert.Equal(new Vector3(-0.87f, 3.09f, -3.04f), O("camara_principal").transform.position);
 		j.Run("frames 45");
 		Assert.Equal("menu_principal", Application.loadedLevelName);
 	}

@@ -103,7 +103,7 @@ public class SeleccionTests
 	public void CarTourStepsWrapsAndShowsOnlyThatCarsCanvas()
 	{
 		var j = Seleccion();
-		var cam = O("Main Camera").transform;
+		var cam = O("camara_principal").transform;
 		j.Run("click seleccion next_pos", "frames 20");
 		Assert.Equal(new Vector3(111, 26, 186), cam.position);
 		Assert.NotNull(O("can_ford"));

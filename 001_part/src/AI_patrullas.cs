@@ -31,15 +31,15 @@ public class AI_patrullas : MonoBehaviour {
 		
 		if(distancia < rango_ataque)
 		{
-			if(tipo_1)transform.Translate (a, 0, 0);
-			if(tipo_2)transform.Translate (-a, 0, 0);
+			if(tipo_1)transform.Translate (-a, 0, 0);
+			if(tipo_2)transform.Translate (a, 0, 0);
 		}
 		else
 		{
 			Vector3 posicion = transform.position;
 			posicion.x = pos_ini;
 			transform.position = posicion;
-			// Target at or left of local x 0 sets tipo_1, which moves +x when in range.
+			// Target at or left of local x 0 sets tipo_1, which moves -x, toward it, when in range.
 			if(currentDir.x <= 0){
 			tipo_1 = true;
 			tipo_2 = false;

@@ -10,7 +10,9 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		string nombre;
+		/// <summary>A component's name is its object's name.</summary>
+		public virtual string name { get { return nombre; } set { nombre = value; } }
 		internal bool destruido;
 
 		public static bool operator ==(Object a, Object b)
@@ -46,6 +48,7 @@ namespace UnityEngine
 		internal readonly List<Component> componentes = new List<Component>();
 		internal bool activo = true;
 		internal bool conservar;
+		public string tag = "Untagged";
 		public Transform transform;
 
 		public GameObject() : this("New Game Object") { }
@@ -78,7 +81,6 @@ namespace UnityEngine
 		{
 			var c = (Component)Activator.CreateInstance(t, true);
 			c.gameObject = this;
-			c.name = name;
 			componentes.Add(c);
 			Engine.Agregado(c);
 			return c;
@@ -121,6 +123,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
+		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type t) { return gameObject.GetComponent(t); }

@@ -100,7 +100,7 @@ namespace UnityEngine
 			get
 			{
 				foreach (var g in Engine.objetos)
-					if (g.name == "Main Camera" && g.activeInHierarchy && g.GetComponent<Camera>() is Camera c && c.enabled) return c;
+					if (g.tag == "MainCamera" && g.activeInHierarchy && g.GetComponent<Camera>() is Camera c && c.enabled) return c;
 				return null;
 			}
 		}
