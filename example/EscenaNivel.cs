@@ -34,6 +34,7 @@ public static partial class Escenas
 		var chispas = Prefab("chispas");
 		var polvo = Prefab("polvo");
 		var dinero = Prefab("dinero");
+		Con<rotar>(dinero, c => c.yr = true);
 
 		// The player's car starts where gen_traffN's trigger is met: (int)(z - 50) hits -799.
 		var coche = Caja("target", null, new Vector3(0, 0.05f, -751), new Vector3(2, 1.5f, 4.5f), true);
@@ -45,6 +46,7 @@ public static partial class Escenas
 			var m = Obj(n, modelos);
 			foreach (var parte in new[] { "cuerpo_co", "llanta_d1", "llanta_d2", "llanta_3", "llanta_4" })
 				Obj(parte, m).AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material(n + "_" + parte) };
+			foreach (var parte in new[] { "llanta_3", "llanta_4" }) Con<rueda>(m.transform.Find(parte).gameObject, c => c.xr = true);
 			return m;
 		}).ToArray();
 		var carga = Con<cargar_coche>(coche, c => c.coche = autos);
@@ -54,6 +56,8 @@ public static partial class Escenas
 		patrullaModelo.AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material("modelo_patrulla") };
 		patrullaModelo.SetActive(false);
 		var escudoExt = Obj("escudo_ext", coche);
+		Con<animartext_escu>(escudoExt, c => c.n = 0.01f);
+		escudoExt.AddComponent<MeshRenderer>().sharedMaterials = new[] { escudoExt.GetComponent<animartext_escu>().mt_esc };
 		escudoExt.SetActive(false);
 		var cuerpo = Caja("coll_cuerpo", coche, new Vector3(0, 0.75f, 0), new Vector3(2, 1.5f, 4.5f));
 		Con<parpadeo>(cuerpo, c => { c.s_crash = sonidos[0]; c.multi_mesh = true; });
@@ -67,8 +71,11 @@ public static partial class Escenas
 		Con<swipe>(coche);
 		var ruedas = new[] { "rueda_izq", "rueda_der" }.Select(n => Obj(n, coche).AddComponent<WheelCollider>()).ToArray();
 		Con<PlayerCar>(coche, c => { c.FrontLeftWheel = ruedas[0]; c.FrontRightWheel = ruedas[1]; });
+		var derrape = Prefab("derrape");
+		foreach (var rueda in ruedas) Con<WheelAlignScript>(Obj(rueda.name + "_modelo", coche), c => { c.CorrespondingCollider = rueda; c.SlipPrefab = derrape; });
+		Caja("suelo", null, new Vector3(0, -0.5f, 0), new Vector3(40, 1, 200000));
 		Con<escudo_vh>(coche, c => { escudo(c); c.coche = true; });
-		var rebase = Caja("rebase", coche, new Vector3(0, 0.75f, -8), new Vector3(32, 2, 1));
+		var rebase = Caja("rebase", coche, new Vector3(0, 0.8f, -8), new Vector3(32, 1.5f, 1));
 		Con<rebasar>(rebase);
 		Con<rebasar_s>(rebase);
 
@@ -121,6 +128,8 @@ public static partial class Escenas
 
 		var carril = Caja("carril", null, Vector3.zero, new Vector3(2, 4, 4));
 		carril.GetComponent<BoxCollider>().center = new Vector3(0, 0, -60);
+		Con<animartextura_f>(carril, c => c.vel = 0.01f);
+		carril.AddComponent<MeshRenderer>().sharedMaterials = new[] { carril.GetComponent<animartextura_f>().mt_flecha };
 
 		var hud = Obj("hud");
 		var pausa = Con<gui_pausaCSharp>(hud, c => { c.expl = expl; });
@@ -144,19 +153,67 @@ public static partial class Escenas
 		var escena = sonidos.Concat(new[] { pausa.beep1, pausa.motor, pausa.bgm }).ToArray();
 		Con<ctrl_sonido_gen>(Obj("sonidos"), c => { c.snd_scene = escena; c.Element_size = escena.Length; });
 
-		var perseguidor = Caja("perseguidor", null, new Vector3(10, 0, -751), new Vector3(2, 1.5f, 4.5f));
+		var perseguidor = Caja("perseguidor", null, new Vector3(10, 0.75f, -751), new Vector3(2, 1.5f, 4.5f));
 		perseguidor.AddComponent<Rigidbody>();
 		Con<bsca_racer>(perseguidor, c => c.Target = coche.transform);
 		for (int n = 1; n <= 4; n++)
 			Con<mover_coches>(Caja("trafico" + n, null, new Vector3(Carriles[n - 1] / 2, 0, -700 + 10 * n), new Vector3(2.5f, 2, 5)));
 
-		var tope = Caja("tope", null, new Vector3(16, 0, -300), new Vector3(2, 2, 6));
+		var tope = Caja("tope", null, new Vector3(16, 1, -300), new Vector3(2, 2, 6));
 		tope.AddComponent<Rigidbody>();
 		Con<barreras>(tope, c => c.rb = tope.GetComponent<Rigidbody>());
-		Con<puntos_extra>(Caja("extra", null, new Vector3(-16, 0, -300), new Vector3(2, 2, 6)));
+		Con<puntos_extra>(Caja("extra", null, new Vector3(-16, 1, -300), new Vector3(2, 2, 6)));
 		Con<colision>(Caja("fuera", null, new Vector3(40, 0, -700), new Vector3(4, 4, 4), true));
 		Con<no_mix>(Caja("borde_der", null, new Vector3(15, 0, -500), new Vector3(1, 2, 40), true), c => c.der = true);
 		Con<no_mix>(Caja("borde_izq", null, new Vector3(-15, 0, -500), new Vector3(1, 2, 40), true), c => c.izq = true);
+		Efectos();
+	}
+
+	/// <summary>The level's visual effects: texture scrolling, fog, the shadow, the sign whose
+	/// materials animate and the switch that steps them on each hit.</summary>
+	static void Efectos()
+	{
+		Con<fog_controller>(Obj("niebla"));
+		foreach (var (nombre, t) in new[] { ("reflejo", typeof(animartextura)), ("pantalla", typeof(animartextura_n)), ("asfalto", typeof(animartextura_n1)), ("cielo", typeof(animartextura_n1)) })
+		{
+			var g = Obj(nombre);
+			var c = g.AddComponent(t);
+			Rellenar(c);
+			t.GetField("vel").SetValue(c, 0.01f);
+			t.GetField(nombre == "cielo" ? "ejex" : "ejey").SetValue(c, true);
+			g.AddComponent<MeshRenderer>().sharedMaterials = new[] { (Material)t.GetField("mt_lada").GetValue(c) };
+		}
+		var agua = Obj("agua");
+		Con<animartextura_h2o>(agua, c => { c.vel_x = 0.01f; c.vel_y = 0.02f; });
+		agua.AddComponent<MeshRenderer>().sharedMaterials = new[] { agua.GetComponent<animartextura_h2o>().mat_agua };
+		Con<var_extra>(Obj("vars"), c => { c.posx = 0.01f; c.posy = 0.02f; c.posz = 0.5f; });
+		Con<pos_sombra>(Obj("sombra"));
+
+		var interruptor = Caja("interruptor", null, new Vector3(-30, 1, -700), new Vector3(2, 2, 2));
+		interruptor.AddComponent<Rigidbody>();
+		Con<MaterialSwitcherControlCS>(interruptor, c => { c.initializedColor = true; c.initializedTexture = true; });
+		var anuncio = Obj("anuncio");
+		anuncio.transform.position = new Vector3(-20, 5, -650);
+		var mats = new[] { new Material("anuncio_0"), new Material("anuncio_1") };
+		foreach (var m in mats) { m.SetColor("_Color", Color.white); m.SetTexture("_MainTex", new Texture { name = m.name + "_tex" }); }
+		anuncio.AddComponent<MeshRenderer>().sharedMaterials = mats;
+		var tiempo = new MaterialAnimatorCS
+		{
+			hasColorProperty = true, hasTextureProperty = true, animTint = true, speedTint = 2, colInterval = 1,
+			tintColor = { Color.red, Color.blue }, texSwitch = true, texLoop = true, switchInterval = 0.5f,
+			texChange = { new Texture { name = "cartel_a" }, new Texture { name = "cartel_b" } }, animScrollY = true, loopScrollY = true
+		};
+		var golpes = new MaterialAnimatorCS
+		{
+			hasColorProperty = true, hasTextureProperty = true, animTint = true, speedTint = 4, detObject = interruptor, detOtherObject = interruptor,
+			resetColor = 2, resetTexture = 2, tintColor = { Color.green, Color.yellow, Color.cyan }, texSwitch = true,
+			texChange = { new Texture { name = "golpe_a" }, new Texture { name = "golpe_b" } }
+		};
+		var animador = anuncio.AddComponent<MainMatAnimLite.MaterialAnimatorLiteCS>();
+		animador.ownObject = anuncio;
+		animador.animMaterial.AddRange(new[] { tiempo, golpes });
+		animador.display.AddRange(new[] { true, true });
+		animador.getMatCount = 2;
 	}
 
 	/// <summary>A traffic car: a box collider and the tap that blows it up.</summary>

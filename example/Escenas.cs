@@ -132,6 +132,12 @@ public static partial class Escenas
 		Con<gameServiceIntegrado>(servicios);
 
 		Con<menu_mov_cam>(Obj("showcase"));
+		Con<fps_60>(Obj("fps"), c => c.fps_30 = true);
+		var letrero = Obj("letrero");
+		letrero.AddComponent<MeshRenderer>();
+		Con<u>(letrero, c => { c.duration = 2; c.rend = letrero.GetComponent<Renderer>(); });
+		letrero.GetComponent<u>().material1.SetColor("_Color", Color.red);
+		letrero.GetComponent<u>().material2.SetColor("_Color", Color.blue);
 	}
 
 	/// <summary>seleccion_coches: car and colour choice, the camera tour over the eight cars, track

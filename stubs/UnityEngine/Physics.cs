@@ -74,6 +74,7 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider { }
 
+	/// <summary>A wheel casts its own ray; it takes no part in box contacts.</summary>
 	public class WheelCollider : Collider
 	{
 		public float motorTorque, steerAngle, rpm, radius = 0.5f, suspensionDistance = 0.3f;
@@ -108,7 +109,7 @@ namespace UnityEngine
 		static List<Collider> Todos()
 		{
 			return Engine.objetos.Where(g => !g.destruido && g.activeInHierarchy)
-				.SelectMany(g => g.componentes.OfType<Collider>()).Where(c => c.Vivo).ToList();
+				.SelectMany(g => g.componentes.OfType<Collider>()).Where(c => c.Vivo && !(c is WheelCollider)).ToList();
 		}
 
 		internal static void Paso()
@@ -126,7 +127,7 @@ namespace UnityEngine
 					var (ca, cb) = (a.Cuerpo, b.Cuerpo);
 					if (a.gameObject == b.gameObject || ca == cb) continue;
 					var (ia, xa) = cajas[i]; var (ib, xb) = cajas[j];
-					if (xa.x < ib.x || xb.x < ia.x || xa.y < ib.y || xb.y < ia.y || xa.z < ib.z || xb.z < ia.z) continue;
+					if (xa.x <= ib.x || xb.x <= ia.x || xa.y <= ib.y || xb.y <= ia.y || xa.z <= ib.z || xb.z <= ia.z) continue;
 					ahora.Add((a, b));
 					if (tocando.Contains((a, b))) continue;
 					if (a.isTrigger || b.isTrigger)

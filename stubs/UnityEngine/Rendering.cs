@@ -55,8 +55,8 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>material / materials give this renderer's own copies (made on first use), as in
-	/// Unity; sharedMaterial(s) are the assets themselves.</summary>
+	/// <summary>material / materials give this renderer's own copies (made on first use after the
+	/// materials are set), as in Unity; sharedMaterials are the assets themselves.</summary>
 	public class Renderer : Component
 	{
 		bool activado = true;
@@ -64,11 +64,6 @@ namespace UnityEngine
 		public Material[] sharedMaterials = new Material[0];
 		bool propios;
 
-		public Material sharedMaterial
-		{
-			get { return sharedMaterials.Length > 0 ? sharedMaterials[0] : null; }
-			set { sharedMaterials = new[] { value }; propios = false; }
-		}
 		public Material[] materials
 		{
 			get
@@ -80,12 +75,11 @@ namespace UnityEngine
 				}
 				return sharedMaterials;
 			}
-			set { sharedMaterials = value; propios = true; }
 		}
 		public Material material
 		{
 			get { return materials.Length > 0 ? materials[0] : null; }
-			set { sharedMaterials = new[] { value }; propios = true; }
+			set { sharedMaterials = new[] { value }; propios = false; }
 		}
 	}
 

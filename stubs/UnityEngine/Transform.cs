@@ -31,8 +31,6 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return padre == null ? this : padre.root; } }
-		public int childCount { get { return hijos.Count; } }
-		public Transform GetChild(int i) { return hijos[i]; }
 		public IEnumerator GetEnumerator() { return hijos.ToArray().GetEnumerator(); }
 
 		public Vector3 position
