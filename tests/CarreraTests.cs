@@ -211,6 +211,7 @@ public class CarreraTests
 	public void RoadAndBlocksArePlacedAheadEvery200Units()
 	{
 		var j = Carrera();
+		O("coll_cuerpo").SetActive(false);
 		var gen = C<gen_traffN>("generador");
 		var segmentos = new[] { gen.seg_1a0, gen.seg_2a0, gen.seg_3a0 };
 		Assert.Contains(segmentos, s => s.position.z == -462);
@@ -222,6 +223,9 @@ public class CarreraTests
 		var patrullas = new[] { gen.bloc_p110, gen.bloc_p210, gen.bloc_p310, gen.bloc_p410 };
 		Assert.Contains(patrullas, p => p.position.z == 1460);
 		Assert.Equal(1460, gen.s_patrullas.position.z);
+		j.Run("frames 1200");
+		Assert.Equal(4538, gen.seg_ab0.position.z);
+		Assert.Equal(400, gen.seg_ba0.position.y);
 	}
 
 	[Fact]
