@@ -65,7 +65,7 @@ public static partial class Escenas
 	static bool Relleno(Type t)
 	{
 		return t == typeof(GameObject) || t == typeof(Texture) || t == typeof(Sprite) || t == typeof(Material) || t == typeof(GUISkin)
-			|| t == typeof(AudioClip) || (typeof(Component).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t));
+			|| (typeof(Component).IsAssignableFrom(t) && !typeof(MonoBehaviour).IsAssignableFrom(t));
 	}
 
 	static object Nuevo(Type t, string nombre, GameObject padre)

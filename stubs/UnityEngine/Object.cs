@@ -36,7 +36,6 @@ namespace UnityEngine
 			if (go != null) go.transform.root.gameObject.conservar = true;
 		}
 
-		public static T Instantiate<T>(T original) where T : Object { return Engine.Clonar(original, null, null); }
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			return Engine.Clonar(original, position, rotation);
@@ -51,7 +50,6 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public Transform transform;
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -92,11 +90,10 @@ namespace UnityEngine
 			foreach (var c in componentes) if (t.IsInstanceOfType(c) && !c.destruido) return c;
 			return null;
 		}
-		public T[] GetComponentsInChildren<T>() where T : class { return GetComponentsInChildren<T>(false); }
-		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : class
+		public T[] GetComponentsInChildren<T>() where T : class
 		{
 			var lista = new List<T>();
-			Recorrer(this, g => { if (includeInactive || g.activeInHierarchy) foreach (var c in g.componentes) if (c is T x && !c.destruido) lista.Add(x); });
+			Recorrer(this, g => { if (g.activeInHierarchy) foreach (var c in g.componentes) if (c is T x && !c.destruido) lista.Add(x); });
 			return lista.ToArray();
 		}
 		internal static void Recorrer(GameObject g, Action<GameObject> f)
@@ -128,7 +125,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
 		public Component GetComponent(Type t) { return gameObject.GetComponent(t); }
 		public T[] GetComponentsInChildren<T>() where T : class { return gameObject.GetComponentsInChildren<T>(); }
-		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 	}
 
 	public class Behaviour : Component
@@ -183,7 +179,6 @@ namespace UnityEngine
 	}
 
 	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
 	[AttributeUsage(AttributeTargets.Class)] public class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
 }

@@ -116,11 +116,8 @@ namespace UnityEngine
 		}
 	}
 
-	public class AudioClip : Object { }
-
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public bool mute;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
