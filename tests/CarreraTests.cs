@@ -7,22 +7,7 @@ using static Juego;
 
 public class CarreraTests
 {
-	/// <summary>From a fresh save: the intro, the family car, then the desert level.</summary>
-	static Juego Carrera(bool cuentaAtras = true)
-	{
-		var j = new Juego().Run("frames 110", "load seleccion_coches", "click seleccion continuaSeleccionAuto AUTO_LADA", "load nivel_1_desierto");
-		return cuentaAtras ? j.Run("frames 70") : j;
-	}
-
 	static Transform Coche { get { return O("target").transform; } }
-
-	/// <summary>Stops the road generator and parks its blocks, so that a test places them itself.</summary>
-	static void SinGenerador()
-	{
-		C<gen_traffN>("generador").enabled = false;
-		foreach (Transform b in O("generador").transform)
-			if (b.name.StartsWith("bloc_")) b.position = new Vector3(0, 400, 0);
-	}
 
 	/// <summary>Puts a block on the road ahead of the car and the car in line behind one of its cars.</summary>
 	static GameObject Delante(string bloque, string auto, float dz = 8)

@@ -6,15 +6,6 @@ using static Juego;
 
 public class EfectosTests
 {
-	static Juego Carrera()
-	{
-		var j = new Juego().Run("frames 110", "load seleccion_coches", "click seleccion continuaSeleccionAuto AUTO_LADA", "load nivel_1_desierto", "frames 70");
-		C<gen_traffN>("generador").enabled = false;
-		foreach (Transform b in O("generador").transform)
-			if (b.name.StartsWith("bloc_")) b.position = new Vector3(0, 400, 0);
-		return j;
-	}
-
 	static Vector2 Desplazamiento(string objeto, string propiedad)
 	{
 		return O(objeto).GetComponent<Renderer>().sharedMaterials[0].GetTextureOffset(propiedad);
@@ -31,6 +22,7 @@ public class EfectosTests
 	public void TexturesScrollAndFollowTheLaneTable()
 	{
 		var j = Carrera();
+		SinGenerador();
 		float y = Desplazamiento("reflejo", "_reflex").y;
 		Carril(j, 7.5f);
 		Assert.Equal(0.07f, Desplazamiento("reflejo", "_reflex").x, 4);
@@ -84,6 +76,7 @@ public class EfectosTests
 	public void PoliceLightsPulseAndResetToBlack()
 	{
 		var j = Carrera();
+		SinGenerador();
 		var luz = O("bloc_p110").transform.Find("patrulla1").Find("luz_azul").GetComponent<Renderer>();
 		O("bloc_p110").transform.position = new Vector3(0, 0, O("target").transform.position.z + 200);
 		j.Run("click hud Pausa", "frames 1");
@@ -127,6 +120,7 @@ public class EfectosTests
 	public void WheelsSitOnTheGroundOrHangAndTheShadowMoves()
 	{
 		var j = Carrera();
+		SinGenerador();
 		var rueda = O("rueda_izq_modelo").transform;
 		Assert.Equal(0.5f, rueda.position.y, 3);
 		var collider = C<WheelCollider>("rueda_izq");
@@ -149,6 +143,7 @@ public class EfectosTests
 	public void MaterialAnimatorTintsSwitchesScrollsAndRestores()
 	{
 		var j = Carrera();
+		SinGenerador();
 		var mats = O("anuncio").GetComponent<Renderer>().sharedMaterials;
 		var tiempo = C<MaterialAnimatorLiteCS>("anuncio").animMaterial[0];
 		j.Run("frames 14");
@@ -173,6 +168,7 @@ public class EfectosTests
 	public void ClampedTintHoldsWhileLoopingTintWraps()
 	{
 		var j = Carrera();
+		SinGenerador();
 		var tiempo = C<MaterialAnimatorLiteCS>("anuncio").animMaterial[0];
 		tiempo.colInterval = 0;
 		var mat = O("anuncio").GetComponent<Renderer>().sharedMaterials[0];
@@ -187,6 +183,7 @@ public class EfectosTests
 	public void SwitcherStepsOnEachHitUpToTheLastThenStepsBack()
 	{
 		var j = Carrera();
+		SinGenerador();
 		var sw = C<MaterialSwitcherControlCS>("interruptor");
 		var mat = O("anuncio").GetComponent<Renderer>().sharedMaterials[1];
 		var golpe = O("trafico1").transform;
