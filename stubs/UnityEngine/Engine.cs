@@ -23,7 +23,7 @@ namespace UnityEngine
 
 		/// <summary>Where Debug.Log, popups and shares are printed.</summary>
 		public static Action<string> Imprimir = Console.WriteLine;
-		public static string escenaActual = "";
+		internal static string escenaActual = "";
 
 		public static void RegistrarEscena(string nombre, Action crear) { escenas.Add((nombre, crear)); }
 		public static IEnumerable<string> Escenas { get { return escenas.Select(e => e.nombre); } }
@@ -123,7 +123,7 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Avanzar(Coroutine c, object _)
+		internal static void Avanzar(Coroutine c)
 		{
 			bool sigue;
 			try { sigue = c.rutina.MoveNext(); }
@@ -162,9 +162,8 @@ namespace UnityEngine
 					if (c.terminada || !m.gameObject.activeInHierarchy) continue;
 					bool lista = finDeCuadro ? c.espera is WaitForEndOfFrame
 						: c.espera is float fin ? Time.time >= fin - 1e-5f && Time.frameCount > c.cuadro
-						: c.espera is Coroutine otra ? otra.terminada
 						: !(c.espera is WaitForEndOfFrame) && Time.frameCount > c.cuadro;
-					if (lista) Avanzar(c, null);
+					if (lista) Avanzar(c);
 				}
 			foreach (var m in Scripts()) m.corrutinas.RemoveAll(c => c.terminada);
 		}

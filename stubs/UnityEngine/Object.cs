@@ -163,7 +163,7 @@ namespace UnityEngine
 		{
 			var c = new Coroutine { rutina = routine, duenio = this };
 			corrutinas.Add(c);
-			Engine.Avanzar(c, null);
+			Engine.Avanzar(c);
 			return c;
 		}
 
