@@ -34,6 +34,13 @@ public class Anfitrion
 
 	public void Comando(string linea)
 	{
+		try { Orden(linea); }
+		catch (FormatException) { salida("bad command: " + linea.Trim()); }
+		catch (IndexOutOfRangeException) { salida("bad command: " + linea.Trim()); }
+	}
+
+	void Orden(string linea)
+	{
 		int h = linea.IndexOf('#');
 		if (h >= 0) linea = linea.Substring(0, h);
 		var p = linea.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);

@@ -167,6 +167,9 @@ public static partial class Escenas
 			Con<anim_btn>(Obj("flecha_ok_" + n, coche), c => { c.velocidad = 0.01f; c.rango = 0.2f; });
 		}
 		Con<z_sel_demo>(Obj("z_sel_demo"), c => c.nvl_3 = true);
+		var cartel = Obj("cartel_pista");
+		cartel.transform.position = new Vector3(0, 8, 200);
+		Con<girar_exhi>(cartel, c => { c.arr_ab = true; c.vel = 0.05f; });
 
 		var pan = Camara("camara_pan");
 		foreach (var flecha in new[] { "flecha_arriba", "flecha_abajo", "flecha_izq", "flecha_der" })

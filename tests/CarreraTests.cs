@@ -184,6 +184,8 @@ public class CarreraTests
 		var objetivo = O("target2").transform.position;
 		Assert.True(cam.position.z < objetivo.z - 5.5f && cam.position.z > objetivo.z - 6.5f);
 		Assert.True((cam.forward - (objetivo - cam.position).normalized).magnitude < 0.01f);
+		var cartel = O("cartel").transform;
+		Assert.True((cartel.forward - (cartel.position - cam.position).normalized).magnitude < 0.01f);
 		for (int i = 0; i < 20; i++) j.Run("click camara_principal aleja_camara");
 		Assert.Equal(72, C<Camera>("camara_principal").fieldOfView, 3);
 		for (int i = 0; i < 20; i++) j.Run("click camara_principal acerca_camara");

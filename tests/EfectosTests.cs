@@ -57,7 +57,10 @@ public class EfectosTests
 		Assert.Equal(45, rueda.localEulerAngles.x, 0);
 		var modelo = O("modelo_1").transform;
 		var flecha = O("flecha_ok_1").transform;
-		var ys = Enumerable.Range(0, 300).Select(_ => { j.Run("frames 1"); return (modelo.rotation.y, flecha.position.y); }).ToList();
+		var cartel = O("cartel_pista").transform;
+		var ys = Enumerable.Range(0, 300).Select(_ => { j.Run("frames 1"); return (modelo.rotation.y, flecha.position.y, cartel.position.y); }).ToList();
+		Assert.InRange(ys.Max(v => v.Item3), 9, 9.06f);
+		Assert.InRange(ys.Skip(100).Min(v => v.Item3), 6.94f, 7);
 		Assert.InRange(ys.Max(v => v.Item1), 0.5f, 0.51f);
 		Assert.InRange(ys.Skip(100).Min(v => v.Item1), 0.39f, 0.4f);
 		Assert.True(ys.Max(v => v.Item2) > 0.2f && ys.Min(v => v.Item2) < ys.Max(v => v.Item2) - 0.1f);
