@@ -80,11 +80,14 @@ public class Anfitrion
 		Input.Limpiar();
 	}
 
-	/// <summary>What a UI button does: calls the method on the components of the object.</summary>
+	/// <summary>What a UI button does: calls the method on the components of the object, unless
+	/// the button that makes this call is off; a returned value is printed.</summary>
 	public void Click(string objeto, string metodo, string arg = null)
 	{
 		var g = Objeto(objeto);
 		if (g == null) return;
+		var boton = Escenas.Boton(g, metodo, arg);
+		if (boton != null && !(boton.interactable && boton.gameObject.activeInHierarchy)) { salida("button " + boton.name + " is off"); return; }
 		bool hecho = false;
 		foreach (var c in Engine.Componentes(g).OfType<MonoBehaviour>())
 		{
@@ -93,7 +96,7 @@ public class Anfitrion
 			if (m == null) continue;
 			hecho = true;
 			object valor = arg == null ? null : Convert.ChangeType(arg, m.GetParameters()[0].ParameterType, CultureInfo.InvariantCulture);
-			try { m.Invoke(c, arg == null ? null : new[] { valor }); }
+			try { object r = m.Invoke(c, arg == null ? null : new[] { valor }); if (r != null) salida(r.ToString()); }
 			catch (TargetInvocationException ex) { salida(ex.InnerException.GetType().Name + ": " + ex.InnerException.Message); }
 		}
 		if (!hecho) salida("no method " + metodo + " on " + objeto);

@@ -91,8 +91,8 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
 		Debug.Log("Consume " + sku + ": " + (Inventory.comprados.Remove(sku) ? "consumed" : "not owned"));
 	}
 
-	/// <summary>For a test's own use only: records that sku was bought.</summary>
-	public void RegistrarCompra(string sku) { Inventory.comprados.Add(sku); }
+	/// <summary>For a test's own use only (internal, seen by the tests alone): records that sku was bought.</summary>
+	internal void RegistrarCompra(string sku) { Inventory.comprados.Add(sku); }
 }
 
 public enum GADBannerSize { BANNER, SMART_BANNER }

@@ -21,9 +21,13 @@ public class SeleccionTests
 		Assert.True(C<Button>("btnAutoLadCol1").interactable);
 		Assert.False(C<Button>("btnAutoLadCol3").interactable);
 		PlayerPrefs.SetInt("ppAutoLadaMan", 4);
-		j.Run("click seleccion seleccionAutoColor AUTO_LAD_COL_3", "click seleccion continuaSeleccionAuto AUTO_LADA");
+		j.Run("click seleccion seleccionAutoColor AUTO_LAD_COL_3", "click seleccion continuaSeleccionAuto AUTO_FORDGT");
+		Assert.True(j.Dijo("button btnAutoLadCol3 is off") && j.Dijo("button btnAutoOKFordGT is off"));
+		Assert.DoesNotContain("ppAutoSel", j.Host.Prefs());
+		Assert.DoesNotContain("ppAutoLadaColSel", j.Host.Prefs());
+		j.Run("click seleccion continuaSeleccionAuto AUTO_LADA");
 		Assert.Equal(0, PlayerPrefs.GetInt("ppAutoSel"));
-		Assert.Equal(2, PlayerPrefs.GetInt("ppColorSel"));
+		Assert.Equal(0, PlayerPrefs.GetInt("ppColorSel"));
 		Assert.Equal(4, PlayerPrefs.GetInt("ppAutoSelMan"));
 		Assert.Equal(1, PlayerPrefs.GetInt("ppAutoSelVid"));
 	}
@@ -42,6 +46,10 @@ public class SeleccionTests
 		Assert.False(C<Button>("btnAutoOKChallenger").interactable);
 		Assert.True(C<Button>("btnAutoLadCol3").interactable);
 		Assert.False(C<Button>("btnAutoLadCol4").interactable);
+		j.Run("click seleccion seleccionAutoColor AUTO_LAD_COL_3", "click seleccion continuaSeleccionAuto AUTO_LADA");
+		Assert.Equal(2, PlayerPrefs.GetInt("ppColorSel"));
+		j.Run("click seleccion continuaSeleccionAuto AUTO_FORDGT");
+		Assert.Equal(1, PlayerPrefs.GetInt("ppAutoSel"));
 	}
 
 	[Fact]
@@ -87,13 +95,17 @@ public class SeleccionTests
 		j.Run("load seleccion_coches", "frames 1", "click seleccion btn_pla");
 		Assert.Equal("PLAYA", C<Text>("texto_pista").text);
 		j.Run("click seleccion seleccionPista PISTA_CIUDAD", "click seleccion cargar_pista", "frames 1");
+		Assert.True(j.Dijo("button btnContinuarPistas is off"));
+		Assert.Equal("seleccion_coches", Application.loadedLevelName);
+		ObscuredPrefs.SetInt("ppPistaCiudad", 1);
+		j.Run("click seleccion seleccionPista PISTA_CIUDAD", "click seleccion cargar_pista", "frames 1");
 		Assert.Equal("nivel_4_ciudad", Application.loadedLevelName);
 	}
 
 	[Fact]
 	public void LevelIndexOutsideTheTracksLoadsNothing()
 	{
-		var j = Seleccion();
+		var j = Seleccion().Run("click seleccion seleccionPista PISTA_DESIERTO");
 		PlayerPrefs.SetInt("ppPistaSel", 7);
 		j.Run("click seleccion cargar_pista", "frames 1");
 		Assert.Equal("seleccion_coches", Application.loadedLevelName);

@@ -31,12 +31,12 @@ public class TiendaTests
 		Assert.NotNull(O("pnlAutos"));
 		Assert.Null(O("pnlMenuPrincipal"));
 		Assert.NotNull(O("btnAtras"));
-		j.Run("click store inicializaAutoOvni");
-		Assert.Equal("UFO", C<Text>("txtBarraPrincipal").text);
+		j.Run("click store inicializaAutoLada");
+		Assert.Equal("FAMILY CAR", C<Text>("txtBarraPrincipal").text);
 		Assert.Null(O("pnlAutos"));
 		j.Run("click store manejoBotonAtras");
 		Assert.NotNull(O("pnlAutos"));
-		Assert.Null(O("pnlAutoOvni"));
+		Assert.Null(O("pnlAutoLada"));
 		j.Run("click store manejoBotonAtras");
 		Assert.NotNull(O("pnlMenuPrincipal"));
 		Assert.Null(O("btnAtras"));
@@ -97,6 +97,10 @@ public class TiendaTests
 		Assert.Equal(4200, ObscuredPrefs.GetInt("ppdineroVirtual"));
 		Assert.False(C<Button>("btnDedosX1").interactable);
 		Assert.False(C<Button>("btnDedosX2").interactable);
+		j.Run("click store compraConMonedaJuego DEDOS_X1");
+		Assert.True(j.Dijo("button btnDedosX1 is off"));
+		Assert.Equal(3, PlayerPrefs.GetInt("ppPowerDedos"));
+		Assert.Equal(4200, ObscuredPrefs.GetInt("ppdineroVirtual"));
 	}
 
 	[Fact]
@@ -135,8 +139,9 @@ public class TiendaTests
 		var j = Tienda();
 		ObscuredPrefs.SetInt("ppxs_track_neon", 1);
 		SA_Singleton<AndroidInAppPurchaseManager>.instance.RegistrarCompra("xs_no_ads");
-		j.Run("click store reestableceCompras");
+		j.Run("click AndroidInAppPurchaseManager RegistrarCompra xs_car_ufo", "click store reestableceCompras");
 		Assert.Equal(1, ObscuredPrefs.GetInt("ppxs_no_ads"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("ppxs_car_ufo"));
 		Assert.Equal(0, ObscuredPrefs.GetInt("ppxs_track_neon"));
 		j.Run("click store compraProducto xs_no_ads");
 		Assert.True(j.Dijo("This product can only be purchased once."));
