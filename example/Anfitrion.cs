@@ -25,11 +25,13 @@ public class Anfitrion
 
 	public void Iniciar(string escena) { Engine.Cargar(escena); }
 
-	/// <summary>Runs one command a line; '#' starts a comment.</summary>
+	/// <summary>Runs one command a line; '#' starts a comment. The end of the input quits the
+	/// game, which saves the prefs.</summary>
 	public void Ejecutar(TextReader entrada)
 	{
 		string linea;
 		while ((linea = entrada.ReadLine()) != null) Comando(linea);
+		PlayerPrefs.Save();
 	}
 
 	public void Comando(string linea)
@@ -117,7 +119,7 @@ public class Anfitrion
 
 	public void Swipe(float dx)
 	{
-		Input.Tocar(new UnityEngine.Touch { position = new Vector2(Screen.width / 2, Screen.height / 2), deltaPosition = new Vector2(dx, 0), phase = TouchPhase.Moved });
+		Input.Tocar(new UnityEngine.Touch { position = new Vector2(Screen.width / 2, 5), deltaPosition = new Vector2(dx, 0), phase = TouchPhase.Moved });
 	}
 
 	public void Key(string nombre) { Input.Tecla(nombre); }

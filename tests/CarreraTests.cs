@@ -137,7 +137,7 @@ public class CarreraTests
 		float z = Coche.position.z;
 		int pasos = 0;
 		for (int i = 0; i < 10; i++) { j.Run("frames 1"); }
-		Assert.Equal(0, (Coche.position.z - z) % 2, 3);
+		Assert.Equal(28, Coche.position.z - z, 3);
 		Assert.Equal(0.05f, Coche.position.y, 3);
 		Assert.Equal(Coche.position.z, car_pos.varZ);
 		j.Run("tilt 0.05", "frames 10");
@@ -157,6 +157,7 @@ public class CarreraTests
 		Coche.rotation = Quaternion.identity;
 		j.Run("swipe 10", "frames 1");
 		Assert.Equal(1, Coche.position.x, 3);
+		Assert.Equal(1, PlayerPrefs.GetInt("ppPowerTrans"));
 		j.Run("key left", "frames 2");
 		Assert.Equal(0, Coche.position.x, 3);
 		j.Run("key up", "key right", "frames 1");

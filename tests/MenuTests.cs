@@ -113,7 +113,7 @@ public class MenuTests
 		var j = new Juego("menu_principal").Run("frames 1", "click menu cargaDatosGuardados");
 		Assert.Equal(3000, ObscuredPrefs.GetInt("ppScore"));
 		Assert.Equal(0, PlayerPrefs.GetInt("ppAutoFordGT"));
-		Assert.Equal("ppPistaNevada:1,ppPistaPlayera:0,ppPistaCiudad:0,ppAutoFordGT:1,ppAutoChallenger:0,ppAutoMurcielago:0,ppPowerDedos:0,ppPowerTrans:0,:0,",
+		Assert.Equal("ppPistaNevada:1,ppPistaPlayera:0,ppPistaCiudad:0,ppAutoFordGT:1,ppAutoChallenger:0,ppAutoMurcielago:0,ppPowerDedos:0,ppPowerTrans:0,",
 			C<opcionesAdministrador>("menu").preparaDatosGuardados());
 	}
 

@@ -169,11 +169,11 @@ public class SeleccionTests
 		Engine.Cuadro();
 		Engine.Cuadro();
 		Assert.Equal(new Color(0, 0.8f, 1, 1), O("flecha_der").GetComponent<Renderer>().material.color);
-		Assert.Equal(-20.5f, pan.position.x, 3);
-		j.Run("frames 1");
 		Assert.Equal(-20f, pan.position.x, 3);
+		j.Run("frames 1");
+		Assert.Equal(-19.5f, pan.position.x, 3);
 		Assert.Equal(new Color(1, 0.5f, 0, 0.9f), O("flecha_der").GetComponent<Renderer>().material.color);
-		j.Run("drag flecha_izq", "frames 3");
-		Assert.Equal(-21, pan.position.x, 3);
+		j.Run("drag flecha_izq", "frames 2");
+		Assert.Equal(-20.5f, pan.position.x, 3);
 	}
 }

@@ -129,7 +129,7 @@ public class opcionesAdministrador : MonoBehaviour
         string datosGuardados=string.Empty;
         // Each key becomes "key:value," in the result, e.g. "ppPistaNevada:1,".
         string datosPlayerPrefs="ppPistaNevada,ppPistaPlayera,ppPistaCiudad,ppAutoFordGT,ppAutoChallenger,ppAutoMurcielago,ppPowerDedos,ppPowerTrans,";
-        string[] datosPlayerPrefsSplit=datosPlayerPrefs.Split(',');
+        string[] datosPlayerPrefsSplit=datosPlayerPrefs.Split(new char[]{','},StringSplitOptions.RemoveEmptyEntries);
         foreach (var item in datosPlayerPrefsSplit)
         {
             // ObscuredPrefs.GetInt returns 0 for a key that was never stored, so absent items

@@ -39,7 +39,6 @@ namespace UnityEngine
 			escenaPendiente = null; escenaActual = ""; acumulado = 0;
 			Time.timeScale = 1; Time.time = 0; Time.frameCount = 0; Time.deltaTime = 0;
 			Application.targetFrameRate = -1;
-			RenderSettings.fog = false;
 			Input.Limpiar(); Input.acceleration = Vector3.zero;
 			GUI.Limpiar();
 		}
@@ -184,8 +183,8 @@ namespace UnityEngine
 			Time.deltaTime = PasoFijo * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Iniciar();
-			Mensaje("Update");
 			Input.Arrastre();
+			Mensaje("Update");
 			Reanudar(false);
 			Mensaje("LateUpdate");
 			GUI.Inicio();
@@ -195,7 +194,7 @@ namespace UnityEngine
 			foreach (var d in porDestruir.ToArray())
 				if (d.tiempo <= Time.time) { porDestruir.Remove(d); Eliminar(d.obj); }
 			CargarPendiente();
-			PlayerPrefs.Guardar();
+			PlayerPrefs.Save();
 		}
 
 		internal static void PedirEscena(string nombre) { escenaPendiente = nombre; }
@@ -208,8 +207,8 @@ namespace UnityEngine
 
 		public static IList<Component> Componentes(GameObject g) { return g.componentes.Where(c => !c.destruido).ToList(); }
 
-		/// <summary>Loads a scene now: every object not kept by DontDestroyOnLoad goes, the scene's
-		/// builder runs, then its scripts wake.</summary>
+		/// <summary>Loads a scene now: every object not kept by DontDestroyOnLoad goes, the render
+		/// settings (fog) are the scene's own, the scene's builder runs, then its scripts wake.</summary>
 		public static void Cargar(string nombre)
 		{
 			int i = Indice(nombre);
@@ -218,6 +217,7 @@ namespace UnityEngine
 				if (g.transform.parent == null && !g.conservar) Eliminar(g);
 			escenaActual = nombre;
 			GUI.Limpiar();
+			RenderSettings.Reiniciar();
 			cargando = true;
 			try { escenas[i].crear(); }
 			finally { cargando = false; }

@@ -133,6 +133,9 @@ namespace UnityEngine
 		public static FogMode fogMode = FogMode.ExponentialSquared;
 		public static Color fogColor = Color.gray;
 		public static float fogDensity = 0.01f;
+
+		/// <summary>A scene that sets no fog has none.</summary>
+		internal static void Reiniciar() { fog = false; fogMode = FogMode.ExponentialSquared; fogColor = Color.gray; fogDensity = 0.01f; }
 	}
 
 	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }

@@ -65,7 +65,8 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void Guardar()
+		/// <summary>Writes the prefs file: at the end of each frame and when the game quits.</summary>
+		public static void Save()
 		{
 			if (!cambiado || ruta == null) return;
 			cambiado = false;
