@@ -86,6 +86,7 @@ public class Anfitrion
 	/// the button that makes this call is off; a returned value is printed.</summary>
 	public void Click(string objeto, string metodo, string arg = null)
 	{
+		Engine.Iniciar();
 		var g = Objeto(objeto);
 		if (g == null) return;
 		var boton = Escenas.Boton(g, metodo, arg);
@@ -175,7 +176,7 @@ public class Anfitrion
 	{
 		switch (c)
 		{
-			case Text t: return "Text \"" + t.text.Replace("\n", "\\n") + "\"" + (t.enabled ? "" : " off");
+			case Text t: return "Text \"" + t.text.Replace("\n", "\\n") + "\"" + (t.enabled ? "" : " off") + (detalle ? " color " + t.color + " size " + t.resizeTextMaxSize : "");
 			case Image i: return "Image fill " + F(i.fillAmount) + (i.enabled ? " shown" : " hidden") + (i.sprite != null ? " " + i.sprite.name : "");
 			case Button b: return "Button " + (b.interactable ? "interactable" : "not interactable");
 			case Canvas cv: return cv.enabled ? "Canvas" : "Canvas off";
@@ -186,6 +187,7 @@ public class Anfitrion
 				string s = r.enabled ? "Renderer" : "Renderer off";
 				if (detalle) foreach (var m in r.sharedMaterials) s += " " + Material(m);
 				return s;
+			case WheelCollider w when detalle: return "WheelCollider motorTorque " + F(w.motorTorque) + " steerAngle " + F(w.steerAngle);
 			case Collider col: return col.enabled ? null : col.GetType().Name + " off";
 			case Behaviour b: return b.enabled ? null : b.GetType().Name + " off";
 			default: return null;

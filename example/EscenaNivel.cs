@@ -50,8 +50,9 @@ public static partial class Escenas
 			return m;
 		}).ToArray();
 		var carga = Con<cargar_coche>(coche, c => c.coche = autos);
+		// The UFO's body takes its colour through textura_coche6, the others through material_coche.
 		for (int i = 0; i < autos.Length; i++)
-			autos[i].transform.Find("cuerpo_co").GetComponent<Renderer>().sharedMaterials = new[] { carga.material_coche[i] };
+			autos[i].transform.Find("cuerpo_co").GetComponent<Renderer>().sharedMaterials = i == 5 ? carga.textura_coche6.Take(2).ToArray() : new[] { carga.material_coche[i] };
 		var patrullaModelo = Obj("modelo_patrulla", coche);
 		patrullaModelo.AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material("modelo_patrulla") };
 		patrullaModelo.SetActive(false);
@@ -75,7 +76,8 @@ public static partial class Escenas
 		foreach (var rueda in ruedas) Con<WheelAlignScript>(Obj(rueda.name + "_modelo", coche), c => { c.CorrespondingCollider = rueda; c.SlipPrefab = derrape; });
 		Caja("suelo", null, new Vector3(0, -0.5f, 0), new Vector3(40, 1, 200000));
 		Con<escudo_vh>(coche, c => { escudo(c); c.coche = true; });
-		var rebase = Caja("rebase", coche, new Vector3(0, 0.8f, -8), new Vector3(32, 1.5f, 1));
+		// The overtake collider spans the whole road from any lane.
+		var rebase = Caja("rebase", coche, new Vector3(0, 0.8f, -8), new Vector3(60, 1.5f, 1));
 		Con<rebasar>(rebase);
 		Con<rebasar_s>(rebase);
 
@@ -153,17 +155,22 @@ public static partial class Escenas
 		var escena = sonidos.Concat(new[] { pausa.beep1, pausa.motor, pausa.bgm }).ToArray();
 		Con<ctrl_sonido_gen>(Obj("sonidos"), c => { c.snd_scene = escena; c.Element_size = escena.Length; });
 
-		var perseguidor = Caja("perseguidor", null, new Vector3(10, 0.75f, -751), new Vector3(2, 1.5f, 4.5f));
+		// The chaser waits where the car's z passes (-751 + 2 a step), then chases.
+		var perseguidor = Caja("perseguidor", null, new Vector3(10, 0.75f, -741), new Vector3(2, 1.5f, 4.5f));
 		perseguidor.AddComponent<Rigidbody>();
 		Con<bsca_racer>(perseguidor, c => c.Target = coche.transform);
+		// Three movers run on the road; the fourth on a side road, beyond the overtake collider's
+		// reach, into the trigger that removes what enters it.
 		for (int n = 1; n <= 4; n++)
-			Con<mover_coches>(Caja("trafico" + n, null, new Vector3(Carriles[n - 1] / 2, 0, -700 + 10 * n), new Vector3(2.5f, 2, 5)));
+			Con<mover_coches>(Caja("trafico" + n, null, new Vector3(n < 4 ? Carriles[n - 1] / 2 : -45, 0, -700 + 10 * n), new Vector3(2.5f, 2, 5)));
 
 		var tope = Caja("tope", null, new Vector3(16, 1, -300), new Vector3(2, 2, 6));
 		tope.AddComponent<Rigidbody>();
 		Con<barreras>(tope, c => c.rb = tope.GetComponent<Rigidbody>());
 		Con<puntos_extra>(Caja("extra", null, new Vector3(-16, 1, -300), new Vector3(2, 2, 6)));
-		Con<colision>(Caja("fuera", null, new Vector3(40, 0, -700), new Vector3(4, 4, 4), true));
+		var fuera = Caja("fuera", null, new Vector3(-45, 0, -600), new Vector3(4, 4, 4), true);
+		fuera.AddComponent<Rigidbody>();
+		Con<colision>(fuera);
 		Con<no_mix>(Caja("borde_der", null, new Vector3(15, 0, -500), new Vector3(1, 2, 40), true), c => c.der = true);
 		Con<no_mix>(Caja("borde_izq", null, new Vector3(-15, 0, -500), new Vector3(1, 2, 40), true), c => c.izq = true);
 		Efectos();
@@ -189,7 +196,7 @@ public static partial class Escenas
 		Con<var_extra>(Obj("vars"), c => { c.posx = 0.01f; c.posy = 0.02f; c.posz = 0.5f; });
 		Con<pos_sombra>(Obj("sombra"));
 
-		var interruptor = Caja("interruptor", null, new Vector3(-30, 1, -700), new Vector3(2, 2, 2));
+		var interruptor = Caja("interruptor", null, new Vector3(-10, 1, -650), new Vector3(2, 2, 2));
 		interruptor.AddComponent<Rigidbody>();
 		Con<MaterialSwitcherControlCS>(interruptor, c => { c.initializedColor = true; c.initializedTexture = true; });
 		var anuncio = Obj("anuncio");

@@ -131,7 +131,9 @@ public static partial class Escenas
 		Con<JSUseExample>(servicios);
 		Con<gameServiceIntegrado>(servicios);
 
-		Con<menu_mov_cam>(Obj("showcase"));
+		var showcase = Con<menu_mov_cam>(Obj("showcase"));
+		var modelos = new[] { showcase.an_lada, showcase.an_f_gt, showcase.an_chal, showcase.an_murc, showcase.an_f1_e, showcase.an_hela, showcase.an_ovni, showcase.an_extr };
+		for (int i = 0; i < modelos.Length; i++) modelos[i].AddComponent<MeshRenderer>().sharedMaterials = new[] { showcase.mat_coche[i] };
 		Con<fps_60>(Obj("fps"), c => c.fps_30 = true);
 		var letrero = Obj("letrero");
 		letrero.AddComponent<MeshRenderer>();
@@ -148,7 +150,13 @@ public static partial class Escenas
 		var sel = Obj("seleccion");
 		Con<menuAdministrator>(sel);
 		Con<gui_nav1>(sel, c => c.camara_j = cam);
-		Con<gui_nav_pistas>(sel);
+		var pistas = Con<gui_nav_pistas>(sel, c =>
+		{
+			c.color_neu = Color.white; c.color_des = Color.yellow; c.color_nie = Color.cyan; c.color_pla = Color.blue;
+			c.color_ciu = Color.gray; c.color_cub = Color.magenta; c.color_dul = Color.red; c.color_pix = Color.green;
+			c.color_esp1 = Color.white; c.color_esp2 = Color.gray;
+		});
+		Obj("pantalla_pista").AddComponent<MeshRenderer>().sharedMaterials = new[] { pistas.pant_base };
 		Con<cargar_idioma_2>(sel);
 
 		for (int n = 1; n <= 8; n++)

@@ -296,10 +296,8 @@ public class CarreraTests
 		j.Run("frames 3");
 		Assert.Equal(10, puntos_extra.extra);
 
-		O("perseguidor").transform.position = O("fuera").transform.position;
-		j.Run("frames 2");
 		Assert.False(colision.mover);
-		Assert.Null(O("perseguidor"));
+		Assert.Null(O("trafico4"));
 	}
 
 	[Fact]

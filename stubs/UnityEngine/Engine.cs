@@ -147,7 +147,9 @@ namespace UnityEngine
 				if (m.enabled && m.iniciado && m.gameObject.activeInHierarchy && !m.destruido) Llamar(m, nombre, null);
 		}
 
-		static void Iniciar()
+		/// <summary>Calls Start on the scripts that have not started: in each frame before its
+		/// updates, and before a click, which Unity delivers in a frame's Update.</summary>
+		public static void Iniciar()
 		{
 			foreach (var m in Scripts())
 				if (m.despierto && m.enabled && !m.iniciado) { m.iniciado = true; Llamar(m, "Start", null); }
