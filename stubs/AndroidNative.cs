@@ -95,8 +95,8 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
 	internal void RegistrarCompra(string sku) { Inventory.comprados.Add(sku); }
 }
 
-public enum GADBannerSize { BANNER, SMART_BANNER }
-public enum GADInAppResolution { RESOLUTION_SUCCESS = 1, RESOLUTION_FAILURE = 0 }
+public enum GADBannerSize { BANNER }
+public enum GADInAppResolution { RESOLUTION_SUCCESS = 1 }
 
 public class GoogleMobileAdBanner
 {

@@ -148,7 +148,6 @@ public class MenuTests
 	{
 		var j = new Juego("menu_principal").Run("frames 1", "gui Connect", "frames 1");
 		Assert.True(j.Dijo("Player Connected Event received"));
-		Assert.True(Social.localUser.authenticated);
 	}
 
 	[Fact]

@@ -20,7 +20,6 @@ namespace UnityEngine
 	{
 		public Vector3 point;
 		public float distance;
-		public Collider collider;
 	}
 
 	public class Collision
@@ -60,7 +59,7 @@ namespace UnityEngine
 				t0 = Math.Max(t0, ta); t1 = Math.Min(t1, tb);
 				if (t0 > t1) return false;
 			}
-			hitInfo.distance = t0; hitInfo.point = ray.origin + ray.direction * t0; hitInfo.collider = this;
+			hitInfo.distance = t0; hitInfo.point = ray.origin + ray.direction * t0;
 			return true;
 		}
 

@@ -125,7 +125,7 @@ namespace UnityEngine
 		public void Pause() { isPlaying = false; }
 	}
 
-	public enum FogMode { Linear = 1, Exponential = 2, ExponentialSquared = 3 }
+	public enum FogMode { Linear = 1, ExponentialSquared = 3 }
 
 	public static class RenderSettings
 	{
@@ -138,8 +138,8 @@ namespace UnityEngine
 		internal static void Reiniciar() { fog = false; fogMode = FogMode.ExponentialSquared; fogColor = Color.gray; fogDensity = 0.01f; }
 	}
 
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum ScaleMode { StretchToFill, ScaleToFit }
+	public enum TextAnchor { LowerCenter }
 
 	public class GUISkin : Object { }
 

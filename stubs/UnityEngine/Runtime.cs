@@ -86,11 +86,9 @@ namespace UnityEngine
 
 		public static int GetInt(string key) { return Entero(normales, key); }
 		public static void SetInt(string key, int value) { Poner(normales, key, value); }
-		public static string GetString(string key) { return Texto(normales, key); }
-		public static void SetString(string key, string value) { Poner(normales, key, value); }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved }
 
 	public struct Touch
 	{

@@ -187,7 +187,7 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return max <= min ? min : azar.Next(min, max); }
 	}
 
-	public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8, Clamp = 1 }
+	public enum WrapMode { Clamp = 1, Loop = 2 }
 
 	public struct Keyframe
 	{
