@@ -23,6 +23,8 @@ public class CarreraTests
 	public void CountdownThenPlayPauseContinueRestartAndExit()
 	{
 		var j = Carrera(false).Run("frames 10");
+		Assert.Equal(0, ObscuredPrefs.GetInt("ppBanner"));
+		Assert.False(AndroidAdMobController.banners.Values.Last().IsOnScreen);
 		Assert.True(C<Text>("texto_mensaje_3").enabled);
 		Assert.Equal(0, Time.timeScale);
 		j.Run("frames 13");
@@ -98,6 +100,7 @@ public class CarreraTests
 	{
 		var j = Carrera();
 		PlayerPrefs.SetInt("ppAutoSelVid", 2);
+		PlayerPrefs.SetInt("ppsonido", 0);
 		j.Run("load nivel_1_desierto", "frames 70");
 		PlayerPrefs.SetInt("carril", 3);
 		Delante("bloc_030", "familiar3");
@@ -105,7 +108,7 @@ public class CarreraTests
 		Assert.Equal(1, PlayerPrefs.GetInt("vidas"));
 		Assert.Equal(0, PlayerPrefs.GetInt("carril"));
 		Assert.Equal(0, PlayerPrefs.GetInt("reset"));
-		Assert.True(C<AudioSource>("Snd_Crash").isPlaying);
+		Assert.True(C<AudioSource>("Snd_Crash").isPlaying && C<AudioSource>("Snd_Crash").mute);
 		Assert.False(C<Collider>("coll_cuerpo").enabled);
 		Assert.NotNull(O("lada"));
 		var cuerpo = C<Renderer>("cuerpo_co");
@@ -126,7 +129,10 @@ public class CarreraTests
 		Assert.Equal(1, PlayerPrefs.GetInt("vidas"));
 		Assert.Equal(1, PlayerPrefs.GetInt("dinero"));
 		Assert.Equal(1, PlayerPrefs.GetInt("coche_din_gral"));
-		Assert.NotNull(O("dinero(Clone)"));
+		var dinero = O("dinero(Clone)").transform;
+		float giro = dinero.eulerAngles.y;
+		j.Run("frames 5");
+		Assert.Equal(giro + 7 * 1.02f, dinero.eulerAngles.y, 2);
 	}
 
 	[Fact]
@@ -208,6 +214,12 @@ public class CarreraTests
 		j.Run("frames 80");
 		Assert.Contains(segmentos, s => s.position.z == -262);
 		Assert.Equal(car_pos.varZ - 108, O("destructor").transform.position.z, 2);
+		var piso = new GameObject("piso1(Clone)");
+		piso.AddComponent<BoxCollider>();
+		piso.transform.position = new Vector3(0, 0, car_pos.varZ - 100);
+		j.Run("frames 5");
+		Assert.Null(O("piso1(Clone)"));
+		Assert.True(j.Dijo("destruir piso"));
 		j.Run("frames 700");
 		var patrullas = new[] { gen.bloc_p110, gen.bloc_p210, gen.bloc_p310, gen.bloc_p410 };
 		Assert.Contains(patrullas, p => p.position.z == 1460);
@@ -298,6 +310,7 @@ public class CarreraTests
 
 		Assert.False(colision.mover);
 		Assert.Null(O("trafico4"));
+		Assert.True(j.Dijo("derecha") && j.Dijo("izquierda"));
 	}
 
 	[Fact]
@@ -314,8 +327,8 @@ public class CarreraTests
 			j.Run("frames 2");
 			Assert.Equal(n, PlayerPrefs.GetInt("carril"));
 			Assert.True(Mathf.Abs(carril.position.z - Coche.position.z - 60) < 6);
+			Assert.Equal(n > 3, C<AudioSource>("Snd_Flechas").isPlaying);
 		}
-		Assert.True(C<AudioSource>("Snd_Flechas").isPlaying);
 		PlayerPrefs.SetInt("reset", 0);
 		Coche.position = new Vector3(0, 0.05f, Coche.position.z);
 		j.Run("frames 1");
@@ -340,6 +353,7 @@ public class CarreraTests
 		Assert.Equal(0, PlayerPrefs.GetInt("ppPowerDedos"));
 		j.Run("frames 110");
 		Assert.True(poli.GetComponent<Collider>().enabled);
+		Assert.Null(O("explosion(Clone)"));
 
 		O("bloc_p210").transform.position = new Vector3(0, 0, Coche.position.z + 50);
 		j.Run("touch patrulla2", "frames 2");

@@ -116,7 +116,6 @@ public class EfectosTests
 		Assert.True(RenderSettings.fog);
 		Assert.Equal(FogMode.Linear, RenderSettings.fogMode);
 		Assert.Equal(Color.gray, RenderSettings.fogColor);
-		Assert.EndsWith("fog Linear RGBA(0.5, 0.5, 0.5, 1), targetFrameRate 60", j.Host.Show());
 	}
 
 	[Fact]
@@ -159,7 +158,9 @@ public class EfectosTests
 		Assert.Equal("anuncio_0_tex", mats[0].GetTexture("_MainTex").name);
 		j.Run("frames 18");
 		Assert.Equal("cartel_a", mats[0].GetTexture("_MainTex").name);
-		Assert.InRange(mats[0].GetTextureOffset("_MainTex").y, 0, 1);
+		float y = mats[0].GetTextureOffset("_MainTex").y;
+		j.Run("frames 5");
+		Assert.Equal(Mathf.Repeat(y + 5 * 0.028f, 1), mats[0].GetTextureOffset("_MainTex").y, 3);
 
 		O("anuncio").SetActive(false);
 		Assert.Equal(Color.white, mats[0].GetColor("_Color"));

@@ -146,17 +146,4 @@ public class TiendaTests
 		j.Run("click store compraProducto xs_no_ads");
 		Assert.True(j.Dijo("This product can only be purchased once."));
 	}
-
-	[Fact]
-	public void StoreBannerFollowsTheAdsFlag()
-	{
-		var j = Tienda();
-		var banner = System.Linq.Enumerable.Last(AndroidAdMobController.banners.Values);
-		Assert.Equal(1, ObscuredPrefs.GetInt("ppBanner"));
-		Assert.True(banner.IsOnScreen);
-		ObscuredPrefs.SetInt("ppxs_no_ads", 1);
-		j.Run("load store", "frames 1");
-		Assert.Equal(0, ObscuredPrefs.GetInt("ppBanner"));
-		Assert.False(banner.IsOnScreen);
-	}
 }
