@@ -23,7 +23,18 @@ public class Anfitrion
 		Escenas.Registrar();
 	}
 
-	public void Iniciar(string escena) { Engine.Cargar(escena); }
+	/// <summary>Starts in the scene, or in the intro where the scene is a level behind the track lock.</summary>
+	public void Iniciar(string escena) { Engine.Cargar(Libre(escena) ? escena : "intro"); }
+
+	/// <summary>The menus open these scenes without a purchase (the desert is always open, and the
+	/// menu's demo button plays it); the other levels are played from the track choice, behind its
+	/// lock (click seleccion cargar_pista).</summary>
+	bool Libre(string escena)
+	{
+		bool libre = Array.IndexOf(Escenas.Nombres, escena) <= Array.IndexOf(Escenas.Nombres, "nivel_1_desierto");
+		if (!libre) salida(escena + " is played from the track choice: click seleccion cargar_pista");
+		return libre;
+	}
 
 	/// <summary>Runs one command a line; '#' starts a comment. The end of the input quits the
 	/// game, which saves the prefs.</summary>
@@ -136,6 +147,7 @@ public class Anfitrion
 	public void Load(string escena)
 	{
 		if (!Engine.Escenas.Contains(escena)) { salida("unknown scene: " + escena); return; }
+		if (!Libre(escena)) return;
 		Application.LoadLevel(escena);
 		Engine.CargarPendiente();
 	}

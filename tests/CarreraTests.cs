@@ -177,7 +177,7 @@ public class CarreraTests
 		var j = Carrera();
 		ObscuredPrefs.SetInt("ppAutoChallenger", 1);
 		PlayerPrefs.SetInt("ppAutoChaCol2", 1);
-		j.Run("load seleccion_coches", "frames 1", "click seleccion seleccionAutoColor AUTO_CHA_COL_2", "click seleccion continuaSeleccionAuto AUTO_CHALLENGER", "load nivel_3_playa", "frames 1");
+		j.Run("load seleccion_coches", "frames 1", "click seleccion seleccionAutoColor AUTO_CHA_COL_2", "click seleccion continuaSeleccionAuto AUTO_CHALLENGER", "load nivel_1_desierto", "frames 1");
 		Assert.NotNull(O("challenger"));
 		Assert.Null(O("lada"));
 		var carga = C<cargar_coche>("target");

@@ -112,7 +112,7 @@ public class EfectosTests
 		C<fps_60>("fps").af = true;
 		j.Run("frames 1");
 		Assert.Equal(60, Application.targetFrameRate);
-		j.Run("load nivel_2_nevado", "frames 1");
+		j.Run("load nivel_1_desierto", "frames 1");
 		Assert.True(RenderSettings.fog);
 		Assert.Equal(FogMode.Linear, RenderSettings.fogMode);
 		Assert.Equal(Color.gray, RenderSettings.fogColor);

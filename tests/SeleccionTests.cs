@@ -95,7 +95,8 @@ public class SeleccionTests
 		j.Run("load seleccion_coches", "frames 1", "click seleccion btn_pla");
 		Assert.Equal("PLAYA", C<Text>("texto_pista").text);
 		j.Run("click seleccion seleccionPista PISTA_CIUDAD", "click seleccion cargar_pista", "frames 1");
-		Assert.True(j.Dijo("button btnContinuarPistas is off"));
+		j.Run("load nivel_4_ciudad");
+		Assert.True(j.Dijo("button btnContinuarPistas is off") && j.Dijo("nivel_4_ciudad is played from the track choice"));
 		Assert.Equal("seleccion_coches", Application.loadedLevelName);
 		ObscuredPrefs.SetInt("ppPistaCiudad", 1);
 		j.Run("click seleccion seleccionPista PISTA_CIUDAD", "click seleccion cargar_pista", "frames 1");
