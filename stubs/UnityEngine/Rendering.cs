@@ -130,11 +130,11 @@ namespace UnityEngine
 	public static class RenderSettings
 	{
 		public static bool fog;
-		public static FogMode fogMode = FogMode.ExponentialSquared;
-		public static Color fogColor = Color.gray;
-		public static float fogDensity = 0.01f;
+		public static FogMode fogMode;
+		public static Color fogColor;
+		public static float fogDensity;
 
-		/// <summary>A scene that sets no fog has none.</summary>
+		/// <summary>Each scene loads with Unity's defaults: a scene that sets no fog has none.</summary>
 		internal static void Reiniciar() { fog = false; fogMode = FogMode.ExponentialSquared; fogColor = Color.gray; fogDensity = 0.01f; }
 	}
 
