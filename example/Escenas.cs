@@ -201,7 +201,19 @@ public static partial class Escenas
 	{
 		Camara();
 		var tienda = Obj("store");
-		Con<storeAdministrator>(tienda);
+		var admin = Con<storeAdministrator>(tienda);
+		// Each button stands on the panel that shows it: the main panel, the tracks, cars and
+		// power-ups lists, and each car's upgrade panel, which its btnMej button opens.
+		var paneles = new[] {
+			("btnNoAds", admin.pnlMenuPrincipal), ("btnPista", admin.pnlPistas), ("btnAuto", admin.pnlAutos), ("btnMej", admin.pnlAutos),
+			("btnDedos", admin.pnlPowerUps), ("btnTrans", admin.pnlPowerUps), ("btnBLO_", admin.pnlAutoBloques), ("btnOVNI_", admin.pnlAutoOvni),
+			("btnHEL_", admin.pnlAutoHeladero), ("btnFSX_", admin.pnlAutoFSX), ("btnLAD_", admin.pnlAutoLada), ("btnFGT_", admin.pnlAutoFordGT),
+			("btnCHA_", admin.pnlAutoChallenger), ("btnMUR_", admin.pnlAutoMurcielago) };
+		foreach (var f in typeof(storeAdministrator).GetFields().Where(f => f.FieldType == typeof(Button)))
+		{
+			var panel = paneles.FirstOrDefault(p => f.Name.StartsWith(p.Item1)).Item2;
+			if (panel != null) ((Button)f.GetValue(admin)).transform.SetParent(panel.transform, false);
+		}
 		Con<InAppBillingAdministrator>(tienda);
 		Con<showAdmob>(tienda);
 	}

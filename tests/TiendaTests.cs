@@ -57,7 +57,7 @@ public class TiendaTests
 	[Fact]
 	public void ExactPriceBuysTheTrackAndItUnlocksInTheCarChoice()
 	{
-		var j = Tienda(30000).Run("click store compraConMonedaJuego PISTA_NEVADA");
+		var j = Tienda(30000).Run("click store inicializaPistas", "click store compraConMonedaJuego PISTA_NEVADA");
 		Assert.Equal(0, ObscuredPrefs.GetInt("ppdineroVirtual"));
 		Assert.Equal("0", C<Text>("txtCantidadMonedas").text);
 		Assert.Equal(1, ObscuredPrefs.GetInt("ppPistaNevada"));
@@ -73,7 +73,7 @@ public class TiendaTests
 	[Fact]
 	public void OneCoinShortOrAnUnknownCodeChangesNothing()
 	{
-		var j = Tienda(29999).Run("click store compraConMonedaJuego PISTA_NEVADA");
+		var j = Tienda(29999).Run("click store inicializaPistas", "click store compraConMonedaJuego PISTA_NEVADA");
 		Assert.Equal(29999, ObscuredPrefs.GetInt("ppdineroVirtual"));
 		Assert.Equal(0, ObscuredPrefs.GetInt("ppPistaNevada"));
 		Assert.Equal("TRY IT AGAIN.", Mensaje());
@@ -84,13 +84,15 @@ public class TiendaTests
 		j.Run("click store compraConMonedaJuego PISTA_LUNA");
 		Assert.Equal("NO SE PUDO COMPRAR EL ITEM. INTENTELO NUEVAMENTE", Mensaje());
 		j.Run("click store compraConMonedaJuego DEDOS_X1");
+		Assert.True(j.Dijo("button btnDedosX1 is off"));
+		j.Run("click store inicializaPowerUps", "click store compraConMonedaJuego DEDOS_X1");
 		Assert.Equal("ITEM COMPRADO SATISFACTORIAMENTE.", Mensaje());
 	}
 
 	[Fact]
 	public void PowerUpsStackToTheCapAndTheirButtonsFollow()
 	{
-		var j = Tienda(5000);
+		var j = Tienda(5000).Run("click store inicializaPowerUps");
 		Assert.False(C<Button>("btnDedosX3").interactable);
 		j.Run("click store compraConMonedaJuego DEDOS_X2");
 		Assert.Equal(3, PlayerPrefs.GetInt("ppPowerDedos"));
@@ -106,7 +108,10 @@ public class TiendaTests
 	[Fact]
 	public void UpgradeBuysTheNextLevelAndColoursCost500()
 	{
-		var j = Tienda(6000);
+		var j = Tienda(6000).Run("click store inicializaAutos", "click store inicializaAutoBloques");
+		Assert.True(j.Dijo("button btnMejBlo is off"));
+		ObscuredPrefs.SetInt("ppxs_car_blocks", 1);
+		j.Run("load store", "click store inicializaAutos", "click store inicializaAutoBloques");
 		Assert.True(C<Button>("btnBLO_MAN_X2").interactable);
 		j.Run("click store compraConMonedaJuego AUTO_BLO_MAN_X2");
 		Assert.Equal(2, PlayerPrefs.GetInt("ppAutoBloMan"));
@@ -114,7 +119,7 @@ public class TiendaTests
 		Assert.False(C<Button>("btnBLO_MAN_X2").interactable);
 		Assert.True(C<Button>("btnBLO_MAN_X3").interactable);
 		Assert.False(C<Button>("btnBLO_MAN_X4").interactable);
-		j.Run("click store compraConMonedaJuego AUTO_LAD_COL_3");
+		j.Run("click store inicializaAutoLada", "click store compraConMonedaJuego AUTO_LAD_COL_3");
 		Assert.Equal(1, PlayerPrefs.GetInt("ppAutoLadaCol3"));
 		Assert.Equal(500, ObscuredPrefs.GetInt("ppdineroVirtual"));
 	}
@@ -126,7 +131,7 @@ public class TiendaTests
 		Assert.True(j.Dijo("Loaded product: xs_car_ufo"));
 		Assert.True(j.Dijo("[Status] Connection Response: 0"));
 		Assert.Contains("Valor CarUFO: 0", C<Text>("mensaje").text);
-		j.Run("click store compraProducto xs_car_ufo", "frames 1");
+		j.Run("click store inicializaAutos", "click store compraProducto xs_car_ufo", "frames 1");
 		Assert.True(j.Dijo("[Popup] Product Purchase Failed"));
 		Assert.Equal(0, ObscuredPrefs.GetInt("ppxs_car_ufo"));
 		j.Run("click store consumirProducto xs_car_ufo");
