@@ -69,7 +69,8 @@ public static partial class Escenas
 		cop.SetActive(false);
 		Con<car_contrll>(coche, c => c.llantas = true);
 		Con<car_pos>(coche);
-		Con<swipe>(coche);
+		// Swipes and keys keep the car within the road's x limits, as car_contrll does.
+		Con<swipe>(coche, c => { c.max = 14.4f; c.min = -14.4f; });
 		var ruedas = new[] { "rueda_izq", "rueda_der" }.Select(n => Obj(n, coche).AddComponent<WheelCollider>()).ToArray();
 		Con<PlayerCar>(coche, c => { c.FrontLeftWheel = ruedas[0]; c.FrontRightWheel = ruedas[1]; });
 		var derrape = Prefab("derrape");

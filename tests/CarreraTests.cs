@@ -90,6 +90,8 @@ public class CarreraTests
 		Assert.True(j.Dijo("Achievement logro_barrera_5"));
 		Assert.True(C<Canvas>("menu_fin2").enabled);
 		Assert.Equal(0, Time.timeScale);
+		Assert.Single(j.Salida, l => l == "llama fin juego");
+		Assert.False(j.Dijo("not inside drawing frame"));
 		j.Run("click hud FacebookSharing", "frames 1", "click hud FacebookSharing", "frames 1");
 		Assert.Single(j.Salida, l => l.StartsWith("[Share facebook.katana]"));
 		Assert.True(j.Dijo("[Popup] Sharing Error"));
@@ -166,6 +168,9 @@ public class CarreraTests
 		Assert.Equal(1, PlayerPrefs.GetInt("ppPowerTrans"));
 		j.Run("key left", "frames 2");
 		Assert.Equal(0, Coche.position.x, 3);
+		j.Run("swipe 200", "frames 1");
+		Assert.Equal(14.4f, Coche.position.x, 3);
+		Coche.position = new Vector3(0, 0.05f, Coche.position.z);
 		j.Run("key up", "key right", "frames 1");
 		Assert.Equal(230, C<WheelCollider>("rueda_izq").motorTorque);
 		Assert.Equal(10, C<WheelCollider>("rueda_der").steerAngle);
@@ -211,14 +216,18 @@ public class CarreraTests
 		var segmentos = new[] { gen.seg_1a0, gen.seg_2a0, gen.seg_3a0 };
 		Assert.Contains(segmentos, s => s.position.z == -462);
 		Assert.Contains(new[] { gen.bloc_010, gen.bloc_020, gen.bloc_030, gen.bloc_040 }, b => b.position.z == -540);
+		// A car a unit off its 2-unit steps goes past the exact trigger values.
+		Coche.position += new Vector3(0, 0, 1);
 		j.Run("frames 80");
 		Assert.Contains(segmentos, s => s.position.z == -262);
 		Assert.Equal(car_pos.varZ - 108, O("destructor").transform.position.z, 2);
+		var delante = new GameObject("piso1(Clone)");
+		delante.transform.position = new Vector3(0, 0, car_pos.varZ + 100);
 		var piso = new GameObject("piso1(Clone)");
 		piso.AddComponent<BoxCollider>();
 		piso.transform.position = new Vector3(0, 0, car_pos.varZ - 100);
 		j.Run("frames 5");
-		Assert.Null(O("piso1(Clone)"));
+		Assert.Same(delante, O("piso1(Clone)"));
 		Assert.True(j.Dijo("destruir piso"));
 		j.Run("frames 700");
 		var patrullas = new[] { gen.bloc_p110, gen.bloc_p210, gen.bloc_p310, gen.bloc_p410 };
@@ -253,6 +262,7 @@ public class CarreraTests
 	{
 		var j = Carrera();
 		SinGenerador();
+		for (int n = 1; n <= 3; n++) O("trafico" + n).transform.position += new Vector3(0, 400, 0);
 		O("bloc_p110").transform.position = new Vector3(0, 0, Coche.position.z + 10);
 		var poli = O("patrulla1").transform;
 		float x0 = poli.position.x;
@@ -275,6 +285,8 @@ public class CarreraTests
 		j.Run("frames 1", "click hud Continuar", "frames 3");
 		Assert.InRange(caza.position.z, car_pos.varZ - 6, car_pos.varZ + 6);
 		Assert.True(caza.position.x < 10);
+		j.Run("frames 30");
+		Assert.InRange(caza.position.z, car_pos.varZ - 2.1f, car_pos.varZ + 2.1f);
 		O("trafico1").transform.position = caza.position + new Vector3(0, 0, 2);
 		j.Run("frames 2");
 		float zc = caza.position.z;
@@ -364,18 +376,26 @@ public class CarreraTests
 	[Fact]
 	public void TappingTheCarTransformsItForSevenSeconds()
 	{
-		var j = Carrera().Run("touch target", "frames 2");
+		var j = Carrera();
+		PlayerPrefs.SetInt("ppPowerTrans", 3);
+		j.Run("load nivel_1_desierto", "frames 70", "touch target", "frames 5");
 		Assert.Null(O("coll_cuerpo"));
 		Assert.NotNull(O("coll_cop"));
 		Assert.NotNull(O("modelo_patrulla"));
 		Assert.Null(O("modelos"));
-		Assert.Equal(0, PlayerPrefs.GetInt("ppPowerTrans"));
-		j.Run("frames 240");
+		Assert.Equal(2, PlayerPrefs.GetInt("ppPowerTrans"));
+		j.Run("frames 237");
 		Assert.Null(O("coll_cuerpo"));
 		j.Run("frames 20");
 		Assert.NotNull(O("coll_cuerpo"));
 		Assert.Null(O("coll_cop"));
 		Assert.NotNull(O("lada"));
+		// A finger held on the car through a whole shield spends one.
+		j.Run("touch target", "frames 262");
+		Assert.NotNull(O("coll_cuerpo"));
+		Assert.Equal(1, PlayerPrefs.GetInt("ppPowerTrans"));
+		j.Run("touch target", "frames 262");
+		Assert.Equal(0, PlayerPrefs.GetInt("ppPowerTrans"));
 		j.Run("touch target", "frames 2");
 		Assert.NotNull(O("coll_cuerpo"));
 	}

@@ -123,6 +123,8 @@ public class EfectosTests
 	{
 		var j = Carrera();
 		SinGenerador();
+		O("perseguidor").SetActive(false);
+		j.Run("frames 1");
 		var rueda = O("rueda_izq_modelo").transform;
 		Assert.Equal(0.5f, rueda.position.y, 3);
 		var collider = C<WheelCollider>("rueda_izq");

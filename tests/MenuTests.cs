@@ -153,9 +153,12 @@ public class MenuTests
 	[Fact]
 	public void BannerShowsUnlessAdsWereRemoved()
 	{
+		int antes = AndroidAdMobController.banners.Count;
 		var j = new Juego().Run("frames 1");
-		var banner = AndroidAdMobController.banners.Values.Single();
+		Assert.Equal(antes + 1, AndroidAdMobController.banners.Count);
+		var banner = AndroidAdMobController.banners.Values.Last();
 		Assert.True(banner.IsOnScreen);
+		Assert.InRange(j.Salida.FindIndex(l => l.StartsWith("AdMob init")), 0, j.Salida.FindIndex(l => l.StartsWith("Banner " + banner.id + " created")) - 1);
 		j.Run("frames 110");
 		Assert.Equal("menu_principal", Application.loadedLevelName);
 		Assert.Equal(1, ObscuredPrefs.GetInt("ppBanner"));

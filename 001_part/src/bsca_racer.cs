@@ -16,9 +16,10 @@ public class bsca_racer : MonoBehaviour {
 	public bool iniciar =true;
 
 	/// <summary>
-	/// Chaser copies the player speed until it hits traffic, after which it stops for good.
+	/// Chaser copies the player speed per physics step, as the player moves, until it hits traffic,
+	/// after which it stops for good.
 	/// </summary>
-	public void Update () {
+	public void FixedUpdate () {
 			if(iniciar)
 			moveSpeed = car_contrll.speed;
 			else
@@ -46,7 +47,7 @@ public class bsca_racer : MonoBehaviour {
 	}
 
 	public void attack (){
-	// Moves 0.01 per frame faster or slower than the player to close the z gap, and exact float
+	// Moves 0.01 per step faster or slower than the player to close the z gap, and exact float
 	// equality is rare.
 	if(transform.position.z == pos_p1z)
 	{
@@ -70,7 +71,7 @@ public class bsca_racer : MonoBehaviour {
 	}    
 
 		
-	// Lateral chase is a third of speed: 2/3 unit per frame at speed 2.
+	// Lateral chase is a third of speed: 2/3 unit per step at speed 2, one way per step.
 	if(transform.position.x > pos_p1x)
 	{	
 	float ultimaTrampa3 = transform.position.x - moveSpeed/3;
@@ -78,7 +79,7 @@ public class bsca_racer : MonoBehaviour {
 	lugarDeTrampaEnMundo3.x = ultimaTrampa3;
 	transform.position = lugarDeTrampaEnMundo3; 
 	}
-	if(transform.position.x <= pos_p1x)
+	else if(transform.position.x <= pos_p1x)
 	{
 	float ultimaTrampa0 = transform.position.x + moveSpeed/3;
 	Vector3 lugarDeTrampaEnMundo0 = transform.position;

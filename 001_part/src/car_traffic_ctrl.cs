@@ -49,6 +49,7 @@ transform.rotation = Quaternion.Euler(0,0,0);
 // Undoes the forward jump of 12 applied on impact.
 transform.position = new Vector3(transform.position.x,transform.position.y,transform.position.z-12);
 cont = 0;
+gi = 0;
 }
 
 }

@@ -53,6 +53,7 @@ public class car_traffic_ctrl_st : MonoBehaviour {
 			// Undoes the +12 on z made at the hit, so the car ends where it was struck.
 			transform.position = new Vector3(transform.position.x,transform.position.y,transform.position.z - 12);
 			cont=0;
+			gi=0;
 		}
 	}
 

@@ -17,9 +17,8 @@ public partial class destructor : MonoBehaviour
 		if (other.gameObject.name == "piso1(Clone)")
 		{
 			Debug.Log("destruir piso");
-			// Destroys the first object found with that name, which may differ from the one that
-			// entered.
-			Destroy(GameObject.Find("piso1(Clone)"));
+			// Destroys the piece that entered, not another with the same name.
+			Destroy(other.gameObject);
 		}
 	}
 	

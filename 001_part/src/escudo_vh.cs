@@ -28,8 +28,8 @@ public class escudo_vh : MonoBehaviour
 	void FixedUpdate ()
 	{
 
-		// Any touch is tested against this object's own collider, so the shield only fires when
-		// the tap lands on the car.
+		// A new touch is tested against this object's own collider, so the shield only fires when
+		// the tap lands on the car, once a tap and not while it is already on.
 		if(coche == true && Input.touchCount >=1){ 
 		//android		
 		
@@ -41,7 +41,7 @@ public class escudo_vh : MonoBehaviour
 			{
 				
 				print ("android");
-				if(c_escud > 0){
+				if(c_escud > 0 && Input.GetTouch(0).phase == TouchPhase.Began && !col_escud.activeSelf){
 					escudo1();
 					// The remaining shield count is written back to prefs at once so the stats bar
 					// and later scenes read the same value.

@@ -76,8 +76,8 @@ public partial class gen_traff : MonoBehaviour
 	
 	public void generador ()
 	{
-		// Integer cast truncates; a spawn triggers only on a tick where this exactly equals
-		// punto_creador, so a car crossing in one tick skips it.
+		// Integer cast truncates; a spawn triggers on the first tick where this reaches
+		// punto_creador, so a car crossing it in one tick still spawns.
 		int colz = (int)(car_pos.varZ - 50);
 		
 		// Runs once, moving the first spawn point from -799 to -798.
@@ -91,7 +91,7 @@ public partial class gen_traff : MonoBehaviour
 		// clears it.
 		if(!creado)
 		{
-			if(colz == punto_creador)
+			if(colz >= punto_creador)
 			{//printeo a partir de aquí
 				// The first spawn uses nval 200, so the piece lands at -462 and traffic at -540;
 				// each step adds 200.

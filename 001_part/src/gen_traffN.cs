@@ -301,11 +301,11 @@ public virtual void generador() {
 	}
 	
 	// Alternates between two calls. A spawning call sets creado, and the next call moves the
-	// trigger point 200 ahead and clears creado. The trigger is only hit when poscar_z equals
-	// punto_creador exactly, so skipping past that value means nothing spawns.
+	// trigger point 200 ahead and clears creado. The trigger is hit once poscar_z reaches
+	// punto_creador, so a car that skips past that value still spawns.
 	if (creado==false) {
 		
-	if (poscar_z==punto_creador) {
+	if (poscar_z>=punto_creador) {
 		
 			n_pos = posI+nval;
 			// Uses nval rather than nval_c, so traffic blocks sit 78 units behind each segment:

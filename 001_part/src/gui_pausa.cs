@@ -19,6 +19,7 @@ public class gui_pausa : MonoBehaviour
 
 	private bool muerto=false; //condicion para fin de juego
 	private bool exp_final=false; //explosion final del coche
+	private bool juego_iniciado=false; //el juego ya arrancó tras los mensajes iniciales
 
 	private int i; //contador para delay en mensajes iniciales del juego
 	private float cont; //aumentar el delay de los mensajes iniciales
@@ -142,10 +143,10 @@ public class gui_pausa : MonoBehaviour
 			texto_mensaje_0.enabled = true;
 			
 		}
-		// The game starts only on frames where i is exactly 5; after that cont keeps rising, so
-		// this block never runs again.
-		if(i == 5){
-			
+		// The game starts on the first frame where i is 5; i stays 5 for about 12 frames, and
+		// juego_iniciado keeps the music from restarting and a pause from being undone on them.
+		if(i == 5 && juego_iniciado == false){
+			juego_iniciado = true;
 			// Normal play runs at 1.4 speed; Continuar has to restore the same value.
 			Time.timeScale = 1.4f; //iniciar el juego
 			texto_mensaje_3.enabled = false;
@@ -166,9 +167,9 @@ public class gui_pausa : MonoBehaviour
 		//Pantalla "fin de juego" en caso de colisionar
 
 		int vidas =PlayerPrefs.GetInt("vidas");
-		// Zero lives starts fin_juego again on every frame; exp_final keeps it to one explosion,
-		// but datos_finales can run more than once.
-		if(vidas == 0){
+		// Zero lives starts fin_juego once; exp_final is set by its first run, so no more
+		// coroutines pile up while the end screen holds time frozen.
+		if(vidas == 0 && exp_final == false){
 		
 		StartCoroutine (fin_juego());	
 		coche.SetActive(false);

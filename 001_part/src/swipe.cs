@@ -29,9 +29,7 @@ public class swipe : MonoBehaviour
 	{
 		alto = Screen.height;
 		ancho = Screen.width;
-		// Turns max into screen width minus the inspector value, so the default -6 on a 1080-wide
-		// screen gives 1086.
-		max = (float)ancho - max;
+		// max and min stay the inspector's world x limits; the screen size is kept apart.
 	}
 
 	public virtual void Update()

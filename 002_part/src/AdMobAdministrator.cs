@@ -5,8 +5,8 @@ public class AdMobAdministrator : MonoBehaviour {
 
 	private GoogleMobileAdBanner bottomBanner;
 
-	// Use this for initialization
-	void Start () {
+	// Use this for initialization, when the component is added, before any banner is created
+	void Awake () {
 		//crear banner
 		SA_Singleton<AndroidAdMobController>.instance.Init( MY_BANNERS_AD_UNIT_ID );
 		

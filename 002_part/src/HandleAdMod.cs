@@ -2,11 +2,15 @@ using UnityEngine;
 using CodeStage.AntiCheat.ObscuredTypes;
 
 public class HandleAdMod : MonoBehaviour {
-	public static AdMobAdministrator instance = new AdMobAdministrator();
+	public static AdMobAdministrator instance;
 	private int mostrado=0;
 	private int NoMostrado=0;
 
 	void Awake(){
+		// The administrator is a component, so its Awake initialises the ad controller before
+		// Start creates the banner; one that is already live is kept, with its banner.
+		if (instance == null)
+			instance = gameObject.AddComponent<AdMobAdministrator>();
 	}
 	// Use this for initialization
 	void Start () {

@@ -3,14 +3,18 @@ using UnityEngine;
 public class HandleServices: MonoBehaviour {
 	private int mostrado=0;
 	private int NoMostrado=0;
-	private static AdMobAdministrator adMobAdmin = new AdMobAdministrator();
+	private static AdMobAdministrator adMobAdmin;
 
 	// Use this for initialization
 	void Start () {
-		// Persists across scenes and creates a banner without checking "ppxs_no_ads". Visibility
-		// follows "ppBanner" alone.
+		// Persists across scenes and shares HandleAdMod's administrator, so there is one banner,
+		// created only where ads were not removed. Visibility follows "ppBanner".
 		DontDestroyOnLoad(transform.gameObject);
-		adMobAdmin.crearBanner();
+		if (HandleAdMod.instance == null)
+			HandleAdMod.instance = gameObject.AddComponent<AdMobAdministrator>();
+		adMobAdmin = HandleAdMod.instance;
+		if (CodeStage.AntiCheat.ObscuredTypes.ObscuredPrefs.GetInt("ppxs_no_ads") != 1)
+			adMobAdmin.crearBanner();
 	}
 	
 	// Update is called once per frame

@@ -37,6 +37,7 @@ public class SocialSharingAdministrator : MonoBehaviour {
         int largo = Screen.width;
         int alto = Screen.height;
 
+        if (textura != null) Destroy(textura);
         textura = new Texture2D(largo, alto, TextureFormat.RGB24, false);
         textura.ReadPixels(new Rect(0, 0, largo, alto), 0, 0);
         textura.Apply();

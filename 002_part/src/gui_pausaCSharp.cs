@@ -8,6 +8,7 @@ public class gui_pausaCSharp : MonoBehaviour {
 
 	private bool muerto;
 	private bool exp_final;
+	private bool juego_iniciado;
 
 	public Texture2D textura;
 
@@ -136,9 +137,10 @@ public class gui_pausaCSharp : MonoBehaviour {
 			texto_mensaje_0.enabled = true;
 		}
 
-		// This runs for every frame while i is 5. Once i passes 5, no countdown branch fires
-		// again, so later timeScale changes come from Pausa and Continuar.
-		if(i==5){
+		// This runs on the first frame where i is 5 (it stays 5 for about 12 frames), so the music
+		// starts once and a pause then holds. Later timeScale changes come from Pausa and Continuar.
+		if(i==5 && !juego_iniciado){
+			juego_iniciado=true;
 			Time.timeScale=1.4f;
 			texto_mensaje_3.enabled = false;
 			texto_mensaje_2.enabled = false;
@@ -153,10 +155,10 @@ public class gui_pausaCSharp : MonoBehaviour {
 			motor.Play();
 			
 		}
-		// While "vidas" is 0 (or was never saved), the coroutine starts again every frame.
-		// exp_final limits the explosion, payout and capture to the first start.
+		// When "vidas" is 0 (or was never saved), the coroutine starts once: its first run sets
+		// exp_final, which also limits the explosion, payout and capture to that run.
 		int mira_vidas=PlayerPrefs.GetInt("vidas");
-		if(mira_vidas==0){
+		if(mira_vidas==0 && !exp_final){
 		 	print ("llama fin juego");
 			StartCoroutine(fin_juego());
 			coche.SetActive(false);
@@ -189,9 +191,10 @@ public class gui_pausaCSharp : MonoBehaviour {
 			Time.timeScale=0.15f;
 			datos_finales();
 			menu_fin.enabled=true;
-			// Lets the explosion and results panel draw before the screen is read into the
-			// texture.
+			// Lets the explosion and results panel draw, then reads the screen into the texture
+			// at the end of a frame, once it is drawn.
 			yield return new WaitForSeconds(0.1f);
+			yield return new WaitForEndOfFrame();
 
 			int width = Screen.width;  
 			int height = Screen.height;  

@@ -4,8 +4,9 @@ using System.Collections;
 public class socialHandler : MonoBehaviour {
 	public Texture2D textura;
 
-	// Use this for initialization
-	void Start () {
+	// Use this for initialization; the screen is read at the end of the first frame, once drawn
+	IEnumerator Start () {
+		yield return new WaitForEndOfFrame();
 		try {
 			int width = Screen.width;
 			int height = Screen.height;

@@ -259,8 +259,8 @@ public class MaterialAnimatorCS
         }
         else
         {
-            // Only resets once when stopped, so a later restart begins from time 0.
-            if (uvOffsetX != 0.0f)
+            // Resets once when stopped, so a later restart begins from time 0.
+            if (uvOffsetX != 0.0f || scrollX != 0.0f)
             {
                 scrollX = 0.0f;
                 uvOffsetX = 0.0f;
@@ -282,7 +282,7 @@ public class MaterialAnimatorCS
         }
         else
         {
-            if (uvOffsetY != 0.0f)
+            if (uvOffsetY != 0.0f || scrollY != 0.0f)
             {
                 scrollY = 0.0f;
                 uvOffsetY = 0.0f;

@@ -18,6 +18,8 @@ namespace UnityEngine
 		static readonly List<(Object obj, float tiempo)> porDestruir = new List<(Object, float)>();
 		static readonly Dictionary<(Type, string), MethodInfo[]> metodos = new Dictionary<(Type, string), MethodInfo[]>();
 		static bool cargando;
+		/// <summary>True while the frame is drawn: the end-of-frame coroutines run then.</summary>
+		internal static bool dibujando;
 		static string escenaPendiente;
 		static double acumulado;
 
@@ -192,7 +194,10 @@ namespace UnityEngine
 			GUI.Inicio();
 			Mensaje("OnGUI");
 			GUI.Fin();
-			Reanudar(true);
+			dibujando = true;
+			try { Reanudar(true); }
+			finally { dibujando = false; }
+			Input.FinDeCuadro();
 			foreach (var d in porDestruir.ToArray())
 				if (d.tiempo <= Time.time) { porDestruir.Remove(d); Eliminar(d.obj); }
 			CargarPendiente();

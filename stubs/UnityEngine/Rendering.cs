@@ -13,8 +13,12 @@ namespace UnityEngine
 	public class Texture2D : Texture
 	{
 		public Texture2D(int width, int height, TextureFormat format, bool mipmap) { name = "Texture2D " + width + "x" + height; }
-		/// <summary>Reads the screen, which here is blank.</summary>
-		public void ReadPixels(Rect source, int destX, int destY) { }
+		/// <summary>Reads the screen, which here is blank; outside the drawing frame (an end-of-frame
+		/// coroutine) Unity reads nothing and logs its error.</summary>
+		public void ReadPixels(Rect source, int destX, int destY)
+		{
+			if (!Engine.dibujando) Debug.Log("ReadPixels was called to read pixels from system frame buffer, while not inside drawing frame.");
+		}
 		public void Apply() { }
 	}
 

@@ -88,7 +88,7 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { Poner(normales, key, value); }
 	}
 
-	public enum TouchPhase { Began, Moved }
+	public enum TouchPhase { Began, Moved, Stationary }
 
 	public struct Touch
 	{
@@ -97,8 +97,9 @@ namespace UnityEngine
 		public TouchPhase phase;
 	}
 
-	/// <summary>Input that the host sets for the next frames: touches, held keys, the device's
-	/// tilt, and the object the mouse holds (OnMouseDrag each frame, OnMouseUp on release).</summary>
+	/// <summary>Input that the host sets for the next frames: touches (a finger that is put down
+	/// has begun in its first frame and is stationary after it), held keys, the device's tilt, and
+	/// the object the mouse holds (OnMouseDrag each frame, OnMouseUp on release).</summary>
 	public static class Input
 	{
 		static readonly List<Touch> toques = new List<Touch>();
@@ -126,6 +127,15 @@ namespace UnityEngine
 			toques.Clear(); teclas.Clear();
 			if (arrastrado != null && arrastrado.activeInHierarchy) arrastrado.SendMessage("OnMouseUp");
 			arrastrado = null;
+		}
+
+		internal static void FinDeCuadro()
+		{
+			for (int i = 0; i < toques.Count; i++)
+			{
+				var t = toques[i];
+				if (t.phase == TouchPhase.Began) { t.phase = TouchPhase.Stationary; toques[i] = t; }
+			}
 		}
 
 		internal static void Arrastre() { if (arrastrado != null && arrastrado.activeInHierarchy) arrastrado.SendMessage("OnMouseDrag"); }
