@@ -195,8 +195,8 @@ namespace UnityEngine
 			Mensaje("OnGUI");
 			GUI.Fin();
 			dibujando = true;
-			try { Reanudar(true); }
-			finally { dibujando = false; }
+			Reanudar(true);
+			dibujando = false;
 			Input.FinDeCuadro();
 			foreach (var d in porDestruir.ToArray())
 				if (d.tiempo <= Time.time) { porDestruir.Remove(d); Eliminar(d.obj); }
